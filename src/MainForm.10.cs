@@ -1,0 +1,63 @@
+using System;
+using System.CodeDom.Compiler;
+using Microsoft.Win32;
+using System.Drawing.Drawing2D;
+using System.Drawing.Printing;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using MathNet.Numerics.LinearAlgebra.Double;
+using OTUtility;
+using Newtonsoft.Json.Linq;
+using System.Collections.Concurrent;
+using Newtonsoft.Json;
+
+namespace OTProgramTool
+{
+	public partial class MainForm:Form
+	{
+		/// <summary>
+		/// Regions the form can be set for.
+		/// </summary>
+		private enum Flags {
+			US,
+			Mexico			
+		}
+		
+		/// <summary>
+		/// LED colours the form can show.
+		/// </summary>
+		private enum LEDColors {
+            Red,
+		    Yellow,
+		    Green,
+            Blue
+        }
+		
+		/// <summary>
+		/// Dimming modes, with Unknown as the default value zero.
+		/// </summary>
+		private enum DimOptions {
+			Unknown,
+			Zero2Ten,
+			AstroDIM,
+			DALI,
+			SensorDIM
+		}
+		
+		/// <summary>
+		/// The first two states come before a result; the other four are end results of one
+		/// auto-programming run.
+		/// </summary>
+		private enum AutoProgState
+		{
+			NotConnected,
+			InProgress,
+
+			OTProgOK,
+			OTProgError,
+			WrongID,
+			WrongConnection
+		};
+	}
+}
