@@ -1,6 +1,4 @@
 using System;
-using OTProgramToolDefs;
-using SelnoTia_BACnet_Device;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;

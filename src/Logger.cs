@@ -92,8 +92,15 @@ namespace OTProgramTool
             { 
                 return;
             }
+            // Rows are written only when Data Log is on in the settings, to its folder when one
+            // is chosen.
+            if (!Properties.Settings.Default.enableLogging)
+            {
+                return;
+            }
             
-            log_path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + @"dorlaRo OTProgram Tool";
+            log_path = Properties.Settings.Default.loggingFolder != "" ? Properties.Settings.Default.loggingFolder
+                : Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + @"dorlaRo OTProgram Tool";
 
             // Create Folder if it doesnt exist and get read and write rights to all users
             if (!Directory.Exists(log_path))

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using MathNet.Numerics.LinearAlgebra.Double;
-using OTUtility;
 using Newtonsoft.Json.Linq;
 using System.Collections.Concurrent;
 using Newtonsoft.Json;
@@ -43,6 +42,14 @@ namespace OTProgramTool
 			AstroDIM,
 			DALI,
 			SensorDIM
+		}
+
+		/// <summary>
+		/// DALI dimming curves, as stored in DALIdefaultType.
+		/// </summary>
+		private enum DALItype {
+			Log,
+			Linear
 		}
 		
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO.Ports;
-using MathNet.Numerics;
 using MathNet.Numerics.LinearAlgebra;
 using System.Globalization;
 using System.Threading;
@@ -349,7 +348,7 @@ namespace OTProgramTool
                 // On re-enable, the last dimming option used is restored when one is remembered.
                 // Otherwise the option is taken from the profile flags, checked in the order
                 // 0-10V, AstroDIM, SensorDIM, DALI.
-                if (last_dimming_option != DimOptions.No_DIM)
+                if (last_dimming_option != DimOptions.Unknown)
                 {
                     switch (last_dimming_option)
                     {

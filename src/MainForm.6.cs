@@ -12,10 +12,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 
 using BarcodeLib;
 
-using OTProgramTool.calibration;
-using OTProgramTool.calibration.views;
-using OTProgramTool.calibration.views.manual;
-using OTProgramTool.user_control;
 using OTProgramTool.utils;
 using System.Runtime.CompilerServices;
 using Microsoft.CSharp.RuntimeBinder;
@@ -450,9 +446,8 @@ namespace OTProgramTool
                 one_percent_drivers = OTSelected.AbsMinCurrentTrue1;
             }
 
-            // AX maps IDValue 25 and 40 to an ExpandoObject whose only member is data. Reading
-            // data.date_limit on an int throws a RuntimeBinderException, which the catch below
-            // absorbs. In that case one_percent_mode stays true.
+            // AX maps IDValue 25 and 40 to an ExpandoObject whose member data is the last date
+            // code (first four characters) built without the 1% mode.
             Dictionary<int, dynamic> AX = new Dictionary<int, dynamic>();
             AX[25] = new System.Dynamic.ExpandoObject();
             AX[40] = new System.Dynamic.ExpandoObject();
@@ -471,7 +466,7 @@ namespace OTProgramTool
                     // Substring throws when dateCode is shorter than 4 characters. Convert throws
                     // when the text is not numeric. Both are caught, so one_percent_mode stays
                     // true.
-                    if (Convert.ToInt32(dateCode.Substring(0, 4)) <= AX[OTSelected.IDValue].data.date_limit)
+                    if (Convert.ToInt32(dateCode.Substring(0, 4)) <= AX[OTSelected.IDValue].data)
                     {
                         one_percent_mode = false;
                     }
@@ -795,6 +790,7 @@ namespace OTProgramTool
                             {
                                 dimmingMinLevel = (Int32)Math.Round(SIB_dimLevel * OTSelected.Dim_0_10V_100PER_Factor / 100.0, MidpointRounding.AwayFromZero);
                                 Console.WriteLine("Standard dim profile detected - dim % is now {0}, factor {1}", SIB_dimLevel, dimmingMinLevel);
+                                programNotifyStdDim = true;
                             }
 
                         }
@@ -867,7 +863,7 @@ namespace OTProgramTool
                     deratingEndR <<= 6;
                     // If LEDDerateMinLevel is an integer, the division truncates before rounding.
                     // For example, 50 × 1023 / 100 = 511.
-                    Int32 deratingMinLevel = (Int32)Math.Round(Profile.LEDDerateMinLevel * 1023 / 100);
+                    Int32 deratingMinLevel = (Int32)Math.Round((double)(Profile.LEDDerateMinLevel * 1023 / 100));
 
                     if (!comPort.WriteWord(OTSelected.NTCDerateStartAddress, deratingStartR))
                         return false;
@@ -1334,13 +1330,13 @@ namespace OTProgramTool
             }
             if (OTSelected.HasConfigDimLimits)
             {
-                // The thresholds label stays "No" when OT_Dim and dorlaRo_Dim are both set or
+                // The thresholds label stays "No" when OT_Dim and eldoLED_Dim are both set or
                 // both clear.
-                if (OTSelected.OT_Dim && !OTSelected.dorlaRo_Dim)
+                if (OTSelected.OT_Dim && !OTSelected.eldoLED_Dim)
                 {
                     programming_options["Dimming Thresholds"] = "OT";
                 }
-                else if (!OTSelected.OT_Dim && OTSelected.dorlaRo_Dim)
+                else if (!OTSelected.OT_Dim && OTSelected.eldoLED_Dim)
                 {
                     programming_options["Dimming Thresholds"] = "dorlaRo";
                 }

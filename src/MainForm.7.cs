@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
-using OTProgramTool.Protocols;
-using OTProgramTool.GUI;
 using OTProgramTool.utils;
 using OTProgramTool.Properties;
 using Newtonsoft.Json;
@@ -19,7 +17,6 @@ using SysConsole = System.Console;
 using StrRes = OTProgramTool.StringRes;
 using MsgBox = System.Windows.Forms.MessageBox;
 using SysFile = System.IO.File;
-using OTProgramTool.COM;
 
 namespace OTProgramTool
 {

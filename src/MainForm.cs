@@ -3,7 +3,6 @@ using MathNet.Numerics.Integration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OTProgramTool.beans;
-using OTProgramTool.comms;
 using OTProgramTool.utils;
 using System;
 using System.Collections.Generic;
@@ -58,6 +57,49 @@ namespace OTProgramTool
 
 
         OTProgramTool.beans.OTdata otData = new OTProgramTool.beans.OTdata();
+
+        public const string Str_OTConfigFileName = "OTConfig.otconfig";
+        public const string Str_OTCustomPartFileName = "OTCustomPart.otconfig";
+        public const string Str_OTProductionModeFileName = "ProductionMode.otconfig";
+        public const string Str_ManualFileName = "OTProgramTool_Manual.pdf";
+
+        public OTModel OTSelected;
+        public OTConfigProfile Profile;
+        public ProgramSettings Settings;
+        public OTModelList OTList;
+        public OTCustomPartList OTPartList;
+        public OTCustomPart OTSelectedPartList;
+        public bool UsingCustomPartNumbers = false;
+        public bool ProductionMode = false;
+        public bool profile_window_is_open = false;
+        public ComPort comPort;
+        public System.Windows.Forms.Timer timerDetect;
+        public System.Windows.Forms.Timer timerOnlineCheck;
+        public Form_Temperature formTemp;
+        public FormAutoProgram formAutoProgram;
+        public FormScanBarcode formScanBarcode;
+        public ComboBoxChanging cbbcOTModels;
+        public bool IsAutoProgramming = false;
+        public bool AutoProgErrorDisconnected = false;
+        public bool ComboxConnected = false;
+        public bool OTConnected = false;
+        public bool webapi_initiate_call = false;
+        public bool driver_changed = false;
+        public bool astro_config_change = false;
+        public bool program_warning_1 = false;
+        public bool programNotifyStdDim = false;
+        private AutoProgState autoProgState = AutoProgState.NotConnected;
+        public int AutoProgSuccessCounter = 0;
+        public int AutoProgErrorCounter = 0;
+        private DimOptions last_dimming_option = DimOptions.Unknown;
+        public string DefaultUserFolderName = "";
+
+        private NumberBox numboxNTCStartR, numboxNTCEndR, numboxNTCMinLevel;
+        private NumberBox numboxInternalNTCStartT, numboxInternalNTCEndT, numboxInternalNTCMinLevel;
+        private NumberBox numboxCustomSetCurrent, numboxSetCurrentCh1, numboxSetCurrentCh2, numboxSetVoltageCh1, numboxSetVoltageCh2;
+        private NumberBox numboxCCT, numboxCurrentWW, numboxCurrentCW, numboxVoltageCLE_WW, numboxVoltageCLE_CW;
+        private NumberBox numboxDimMinLevel, numboxEndOfLifekHours, numBoxDALIValue, numBoxTWmaxLumens, numBoxTWnumBoards;
+        private NumberBox numboxCustomSetEMCurrent, numboxCustomSetEMVoltage;
         string webapi_programming_status = "";
 
         LEDboardDetails selected_board = new LEDboardDetails();

@@ -16,6 +16,8 @@ namespace OTProgramTool
         public List<OTModel> Items = null; //list of OT models
         public ProgramSettings Settings;
         public Dictionary<Int32, Int32> UpgradeDict;
+        public readonly (int LEDset_4000K_DALI, int LEDset_4000K_GROW, int LEDset_3000K_GROW, int EXCEED3_4000K_GROW,
+            int EXCEED_B11_GROW) ItemIDs = (0x1002, 0x1003, 0x1004, 0x1102, 0x1101);
         /// <summary>
         /// Count of visible models after loading. The loader moves all visible models to the front
         /// of Items, so this is also the first index of the hidden part.

@@ -1,13 +1,6 @@
-using CSUtility;
-using CSUtility.Support;
-using CSUtility.HelperClass;
-using CSUtility.DeviceManagements;
-using CSUtility.FilesProcess;
-using CSUtility.FilesProcess.Text;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CSUtility.FilesProcess.MIPRO;
 
 namespace OTProgramTool {
     public partial class PartListEditorForm : System.Windows.Forms.Form {

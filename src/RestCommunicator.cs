@@ -12,8 +12,8 @@ namespace OTProgramTool
 {
     class RestCommunicator
     {
-        private String ot_data_url = "https://api.otcloud.example/otdata/";
-        private String get_company_id_url = "https://otcloud.example/api/get_company_id";
+        private String ot_data_url = Properties.Settings.Default.cloudDataUrl;
+        private String get_company_id_url = Properties.Settings.Default.cloudUrl + "/api/get_company_id";
 
         public RestCommunicator()
         {
@@ -80,7 +80,7 @@ namespace OTProgramTool
             }
 
             profile_name = profile_name.Replace(".otprofile", "");
-            String api_endpoint = "https://otcloud.example/api/get_otprofile";
+            String api_endpoint = Properties.Settings.Default.cloudUrl + "/api/get_otprofile";
 
             try
             {
@@ -111,7 +111,7 @@ namespace OTProgramTool
 
             String auth_token = OTProgramTool.Properties.Settings.Default.cloudAuthToken;
 
-            String api_endpoint = "https://otcloud.example/api/get_otprofile_list_by_key";
+            String api_endpoint = Properties.Settings.Default.cloudUrl + "/api/get_otprofile_list_by_key";
 
             try
             {

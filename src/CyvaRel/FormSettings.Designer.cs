@@ -1,4 +1,4 @@
-namespace CyvaRel
+namespace OTProgramTool
 {
     partial class FormSettings
     {

@@ -1,9 +1,9 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
-using CyvaRel.Properties;
+using OTProgramTool.Properties;
 
-namespace CyvaRel
+namespace OTProgramTool
 {
     public partial class FormSettings : Form
     {

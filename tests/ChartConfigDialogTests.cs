@@ -1,0 +1,178 @@
+using System;
+using System.Linq;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Xunit;
+
+namespace OTProgramTool.Tests
+{
+    /// <summary>
+    /// The chart and configuration dialogs MainForm's buttons open, each created as MainForm
+    /// creates it. Needs an X display (Xvfb, DISPLAY=:99).
+    /// </summary>
+    public class ChartConfigDialogTests
+    {
+        /// <summary>
+        /// A main window holding only the fields the dialogs read; its constructor is not run.
+        /// </summary>
+        static MainForm NewMainForm()
+        {
+            MainForm main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
+            GC.SuppressFinalize(main);
+            main.OTSelected = new OTModel();
+            main.Profile = new OTConfigProfile();
+            main.Profile.FileFullName = "test.otprofile";
+            main.CLMList = new ConstLumenList();
+            return main;
+        }
+
+        static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        static double[][] Points(Form form)
+        {
+            return Find<Chart>(form, "chart").Series[0].Points.Select(p => new[] { p.XValue, p.YValues[0] }).ToArray();
+        }
+
+        /// <summary>
+        /// Shows the dialog modally, runs the action once it is up and clicks the named button.
+        /// </summary>
+        static void ShowAndClick(Form form, string button, Action whileShown)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                whileShown();
+                Find<Button>(form, button).PerformClick();
+            };
+            timer.Start();
+            form.ShowDialog();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void ZeroTenVChart_HoldsMinimumLevelToFirstKneeAndFullOutputFromSecond()
+        {
+            MainForm main = NewMainForm();
+            main.OTSelected.Dimming0_10VCurveX = new double[] { 0, 1, 8, 10 };
+            main.Profile.DimmingMinLevel = 5;
+            using (Form0_10VDimChart form = new Form0_10VDimChart(main))
+            {
+                Assert.Equal(new[] { new double[] { 0, 5 }, new double[] { 1, 5 }, new double[] { 8, 100 }, new double[] { 10, 100 } }, Points(form));
+            }
+        }
+
+        [Fact]
+        public void DALIChart_LogarithmicCurveFromMinimumLevel()
+        {
+            MainForm main = NewMainForm();
+            main.Profile.DALIdefaultType = 0;
+            main.Profile.DimmingMinLevel = 1;
+            using (FormDALIDimChart form = new FormDALIDimChart(main))
+            {
+                double[][] points = Points(form);
+                Assert.Equal(254, points.Length);
+                Assert.Equal(1, points[0][1]);              // 0.1% raised to the minimum
+                Assert.Equal(10, points[169][1], 0);       // level 170
+                Assert.Equal(100, points[253][1], 6);      // level 254
+            }
+        }
+
+        [Fact]
+        public void DALIChart_LinearCurve()
+        {
+            MainForm main = NewMainForm();
+            main.Profile.DALIdefaultType = 1;
+            main.Profile.DimmingMinLevel = 1;
+            using (FormDALIDimChart form = new FormDALIDimChart(main))
+            {
+                Assert.Equal(50, Points(form)[126][1], 6);  // level 127
+            }
+        }
+
+        [Fact]
+        public void CLMChart_PlotsTableAndHoldsLastBrightness()
+        {
+            MainForm main = NewMainForm();
+            main.CLMList.Items.Add(new ConstLumen(0, 90));
+            main.CLMList.Items.Add(new ConstLumen(50, 120));
+            using (FormCLMChart form = new FormCLMChart(main))
+            {
+                Assert.Equal(new[] { new double[] { 0, 90 }, new double[] { 50, 120 }, new double[] { 254, 120 } }, Points(form));
+            }
+        }
+
+        [Fact]
+        public void NAEDtoCI_ShowsThePicture()
+        {
+            using (FormNAEDtoCI form = new FormNAEDtoCI(NewMainForm()))
+            {
+                Assert.NotNull(Find<PictureBox>(form, "pictureBox").Image);
+            }
+        }
+
+        [Fact]
+        public void SensorConfig_OkWritesValuesAndMarksProfileModified()
+        {
+            MainForm main = NewMainForm();
+            using (FormSensorDIMConfig form = new FormSensorDIMConfig(main, false))
+            {
+                ShowAndClick(form, "OK", () =>
+                {
+                    Find<TextBox>(form, "tboxOnLevel").Text = "90";
+                    Find<TextBox>(form, "tboxOffLevel").Text = "20";
+                    Find<TextBox>(form, "tboxInactiveHoldTime").Text = "600";
+                    Find<TextBox>(form, "tboxSwitchOffTime").Text = "3600";
+                    Find<CheckBox>(form, "checkBoxOutputOff").Checked = true;
+                });
+            }
+            OTConfigProfile p = main.Profile;
+            Assert.Equal(new[] { 90, 20, 10, 600, 10, 3600 }, new[] { p.SensorOnDimLevel, p.SensorOffDimLevel,
+                p.SensorActiveFadeTime, p.SensorInactiveHoldTime, p.SensorInactiveFadeTime, p.SensorSwitchOffTime });
+            Assert.True(p.UseSensorOutputOff);
+            Assert.False(p.UseSensorReversePolarity);
+            Assert.True(p.Modified);
+        }
+
+        [Fact]
+        public void SensorConfig_CancelLeavesProfileUnchanged()
+        {
+            MainForm main = NewMainForm();
+            using (FormSensorDIMConfig form = new FormSensorDIMConfig(main, false))
+            {
+                ShowAndClick(form, "Cancel", () => Find<TextBox>(form, "tboxOnLevel").Text = "90");
+            }
+            Assert.Equal(100, main.Profile.SensorOnDimLevel);
+            Assert.False(main.Profile.Modified);
+        }
+
+        [Fact]
+        public void LumiConfig_OkWritesLuminaireDataSoItCountsAsConfigured()
+        {
+            MainForm main = NewMainForm();
+            using (FormLumiDIMConfig form = new FormLumiDIMConfig(main, false))
+            {
+                ShowAndClick(form, "OK", () =>
+                {
+                    Find<TextBox>(form, "tboxGTIN").Text = "281474976710655";
+                    Find<TextBox>(form, "tboxYear").Text = "24";
+                    Find<TextBox>(form, "tboxWeek").Text = "17";
+                    Find<TextBox>(form, "tboxLightOutput").Text = "12000";
+                    Find<ComboBox>(form, "comboBoxLightDistType").SelectedIndex = 3;
+                    Find<TextBox>(form, "tboxColor").Text = "Grey";
+                });
+            }
+            OTConfigProfile p = main.Profile;
+            Assert.Equal(281474976710655UL, p.Lumi_GTIN);
+            Assert.Equal(12000, p.Lumi_Nom_Light_Output);
+            Assert.Equal("Grey", p.Lumi_Color);
+            // MainForm.isLumiDimConfigured's rule
+            Assert.True(p.Lumi_Light_Dist_Type == 3 && p.Lumi_Week == 17 && p.Lumi_Year == 24);
+            Assert.True(p.Modified);
+        }
+    }
+}
