@@ -13,6 +13,7 @@ namespace OTProgramTool
     class Logger
     {
         string log_path;
+        static readonly bool HasAccessRules = Environment.OSVersion.Platform == PlatformID.Win32NT;
 
         public Logger()
         {
@@ -103,6 +104,8 @@ namespace OTProgramTool
                 : Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + @"dorlaRo OTProgram Tool";
 
             // Create Folder if it doesnt exist and get read and write rights to all users
+            // Access rules are Windows only; elsewhere the folder keeps the system's rights.
+            if (!HasAccessRules) Directory.CreateDirectory(log_path);
             if (!Directory.Exists(log_path))
             {
                 DirectoryInfo dInfo = Directory.CreateDirectory(log_path);
@@ -162,9 +165,12 @@ namespace OTProgramTool
                     // Everyone gets Modify on a newly created CSV, so other accounts can append
                     // rows later. This is done only when the header is written, so existing files
                     // keep their rights.
-                    FileSecurity fileSecurity = File.GetAccessControl(validate_path);
-                    fileSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Modify, AccessControlType.Allow));
-                    File.SetAccessControl(validate_path, fileSecurity);
+                    if (HasAccessRules)
+                    {
+                        FileSecurity fileSecurity = File.GetAccessControl(validate_path);
+                        fileSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Modify, AccessControlType.Allow));
+                        File.SetAccessControl(validate_path, fileSecurity);
+                    }
                 }
             }
             catch (Exception e)
@@ -202,6 +208,9 @@ namespace OTProgramTool
         {
             bool isAllow = false;
             bool isDeny = false;
+
+            if (!HasAccessRules)
+                return true;
 
             DirectorySecurity accessControlList = Directory.GetAccessControl(path);
             if (accessControlList == null)

@@ -22,7 +22,7 @@ while [ $# -gt 0 ]; do
     esac
     shift
 done
-mkdir -p "$home/cloud/profiles" "$OTPT_LABELS"
+mkdir -p "$home/cloud/profiles" "$home/log" "$OTPT_LABELS"
 [ -f "$home/cloud/tokens" ] || echo "standin-token 1" > "$home/cloud/tokens"
 token="$(awk 'NR==1 {print $1}' "$home/cloud/tokens")"
 
@@ -55,20 +55,37 @@ fi
 echo "Combox + driver ($driver): $port; cloud: http://127.0.0.1:$cloud_port/ (token $token)"
 [ -n "$program" ] || exit 0
 
-# Point the program's settings defaults at the stand-ins (a saved user.config still wins).
-set_default() {
-    NAME="$1" VALUE="$2" perl -0pi -e 's{(<setting name="$ENV{NAME}" serializeAs="String">\s*)(<value\s*/>|<value>[^<]*</value>)}{$1<value>$ENV{VALUE}</value>}' "$out/OTProgramTool.exe.config"
+# Point the program's settings at the stand-ins: mono reads user settings only from this user.config.
+cfg="${XDG_DATA_HOME:-$HOME/.local/share}/OTProgramTool/OTProgramTool.exe_Url_$(printf 'file://%s' "$out/OTProgramTool.exe" | sha1sum | cut -c1-40)/user.config"
+mkdir -p "$(dirname "$cfg")"
+grep -qs "<OTProgramTool.Properties.Settings>" "$cfg" || cat > "$cfg" <<'END'
+<?xml version="1.0" encoding="utf-8"?>
+<configuration>
+  <configSections>
+    <sectionGroup name="userSettings" type="System.Configuration.UserSettingsGroup, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089">
+      <section name="OTProgramTool.Properties.Settings" type="System.Configuration.ClientSettingsSection, System, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b77a5c561934e089" requirePermission="false" />
+    </sectionGroup>
+  </configSections>
+  <userSettings><OTProgramTool.Properties.Settings>
+</OTProgramTool.Properties.Settings></userSettings>
+</configuration>
+END
+set_setting() {
+    NAME="$1" VALUE="$2" perl -0pi -e 's{<setting name="$ENV{NAME}" serializeAs="String">.*?</setting>\s*}{}s; s{(?=</OTProgramTool.Properties.Settings>)}{<setting name="$ENV{NAME}" serializeAs="String"><value>$ENV{VALUE}</value></setting>\n}' "$cfg"
 }
-set_default cloudUrl "http://127.0.0.1:$cloud_port"
-set_default cloudDataUrl "http://127.0.0.1:$cloud_port/otdata/"
-set_default cloudAuthToken "$token"
-set_default enableCloud True
-set_default enablePrint True
-set_default defaultPrinter labels
+set_setting cloudUrl "http://127.0.0.1:$cloud_port"
+set_setting cloudDataUrl "http://127.0.0.1:$cloud_port/otdata/"
+set_setting cloudAuthToken "$token"
+set_setting enableCloud True
+set_setting enablePrint True
+set_setting defaultPrinter labels
+set_setting upgradeSettings False
+set_setting enableLogging True
+set_setting loggingFolder "$home/log"
 
 echo "Printed labels: $OTPT_LABELS"
 echo "Posted OTdata records: $home/cloud/records (profiles served from $home/cloud/profiles)"
-echo "CSV log: /usr/share/dorlaRo OTProgram Tool/"
+echo "CSV log: $home/log"
 if [ -z "$DISPLAY" ]; then
     [ -e /tmp/.X11-unix/X99 ] || { setsid Xvfb :99 > "$home/xvfb.log" 2>&1 & sleep 1; }
     export DISPLAY=:99

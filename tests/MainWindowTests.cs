@@ -1,0 +1,149 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using OTProgramTool.Properties;
+using Xunit;
+
+namespace OTProgramTool.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it, shown under Xvfb (DISPLAY=:99).
+    /// </summary>
+    public sealed class MainWindowFixture : IDisposable
+    {
+        public readonly MainForm Form;
+
+        public MainWindowFixture()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Form = new MainForm();
+            // These tests leave the Combox alone; the device tests run the detection themselves.
+            Form.timerDetect.Enabled = false;
+            Form.Show();
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        }
+
+        /// <summary>
+        /// Runs work off the UI thread while this thread keeps handling the window's messages.
+        /// </summary>
+        public static T Pump<T>(Func<T> work)
+        {
+            Task<T> task = Task.Run(work);
+            while (!task.IsCompleted)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return task.Result;
+        }
+
+        public void Dispose()
+        {
+            Form.Profile.Modified = false;
+            Form.Dispose();
+        }
+    }
+
+    public class MainWindowTests : IClassFixture<MainWindowFixture>
+    {
+        readonly MainWindowFixture main;
+
+        public MainWindowTests(MainWindowFixture fixture)
+        {
+            main = fixture;
+        }
+
+        int IndexOf(int id)
+        {
+            return main.Form.OTList.Items.FindIndex(m => m.IDValue == id && m.Visible);
+        }
+
+        [Fact]
+        public void SelectingAModelFillsTheCurrentListAndPanels()
+        {
+            ComboBox models = main.Get<ComboBox>("cbboxOTModels");
+            models.SelectedIndex = IndexOf(4098);
+            Assert.Equal(4098, main.Form.OTSelected.IDValue);
+            Assert.Equal(19, main.Get<ComboBox>("cbboxSetCurrent").Items.Count);   // 150..1050 mA by 50
+            Assert.True(main.Get<RadioButton>("rbtnUseDALI").Checked);
+            Assert.False(main.Get<GroupBox>("gboxLEDTemp").Visible);
+
+            models.SelectedIndex = IndexOf(4099);
+            Assert.Equal(4099, main.Form.Profile.OT_ID);
+            Assert.Equal(22, main.Get<ComboBox>("cbboxSetCurrent").Items.Count);   // 350..1400 mA by 50
+            Assert.True(main.Get<GroupBox>("gboxLEDTemp").Visible);
+            Assert.True(main.Get<RadioButton>("rbtnUse0_10VDimming").Checked);
+        }
+
+        [Fact]
+        public void NewSaveOpenRoundTripThroughLoadProfile()
+        {
+            main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4099);
+            main.Form.Profile.Modified = false;
+            main.Get<ToolStripMenuItem>("newProfileToolStripMenuItem").PerformClick();
+            ComboBox currents = main.Get<ComboBox>("cbboxSetCurrent");
+            currents.SelectedItem = currents.Items.Cast<object>().First(i => i.ToString().StartsWith("1050"));
+            Assert.Equal(1050, main.Form.Profile.SetCurrent);
+
+            string file = Path.Combine(Path.GetTempPath(), "otpt-main-" + Guid.NewGuid().ToString("N") + ".otprofile");
+            Assert.True(main.Form.Profile.SaveToXMLFile(file));
+            main.Get<ToolStripMenuItem>("newProfileToolStripMenuItem").PerformClick();
+            Assert.NotEqual(1050, main.Form.Profile.SetCurrent);
+
+            main.Form.LoadProfile(file);
+            File.Delete(file);
+            Assert.Equal(1050, main.Form.Profile.SetCurrent);
+            Assert.StartsWith("1050", currents.Text);
+            Assert.Equal(Path.GetFileName(file), main.Form.Profile.FileName);
+        }
+
+        [Fact]
+        public void LanguageSwitchChangesTheTexts()
+        {
+            ToolStripMenuItem file = main.Get<ToolStripMenuItem>("fileToolStripMenuItem");
+            try
+            {
+                main.Get<ToolStripMenuItem>("toolStripMenuItemMexico").PerformClick();
+                Assert.Equal("es-MX", Settings.Default.Language);
+                string spanish = file.Text;
+                main.Get<ToolStripMenuItem>("toolStripMenuItemUS").PerformClick();
+                Assert.Equal("&File", file.Text);
+                Assert.NotEqual(spanish, file.Text);
+            }
+            finally
+            {
+                Settings.Default.Language = "en-US";
+                Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en-US");
+            }
+        }
+
+        [Fact]
+        public void WebApiSelectsADriverAndReportsTheComboxStatus()
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            string prefix = "http://127.0.0.1:" + port + "/";
+            new WebServer(main.Form.SendWebApiResponse, prefix).Run();
+
+            int index = IndexOf(4100);
+            MainWindowFixture.Pump(() => new WebClient().DownloadString(prefix + "select_driver/" + index));
+            Assert.Equal(4100, main.Form.OTSelected.IDValue);
+
+            string status = MainWindowFixture.Pump(() => new WebClient().DownloadString(prefix + "combox_status"));
+            Assert.Equal(main.Get<ToolStripStatusLabel>("statusLabelComboxStatus").Text, status);
+        }
+    }
+}
