@@ -22,6 +22,7 @@ namespace OTProgramTool.Tests
         public MainWindowFixture()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Settings.Default.Reset();
             Form = new MainForm();
             // These tests leave the Combox alone; the device tests run the detection themselves.
             Form.timerDetect.Enabled = false;
