@@ -36,8 +36,10 @@ namespace OTProgramTool
             tboxColor.Text = Profile.Lumi_Color;
             tboxAddInfo.Text = Profile.Lumi_Add_Info;
 
-            // Ranges follow the sizes the driver takes them in (MainForm.6.cs): GTIN 6 bytes, ID
-            // 8 bytes, light output 3 bytes, the other numbers 2 bytes.
+            // Ranges are the sizes the driver takes the values in (MainForm.6.cs): GTIN 6 bytes,
+            // ID 8, light output 3, year, week and CRI 1 (and the profile's -1 for "not set"), the
+            // rest 2. A box out of range keeps the dialog from closing, so every value the profile
+            // or the driver can hold passes.
             NumberBox numBoxGTIN = new NumberBox
             {
                 Min = 0,
@@ -58,38 +60,18 @@ namespace OTProgramTool
             };
             numBoxID.LinkToTextBox(tboxID);
 
-            NumberBox numBoxYear = new NumberBox
+            NumberBox numBoxByte = new NumberBox
             {
-                Min = 0,
-                Max = 99,
-                Delta = 1,
-                DeltaCtrl = 10,
-                Suffix = "",
-                MaxLength = 2
-            };
-            numBoxYear.LinkToTextBox(tboxYear);
-
-            NumberBox numBoxWeek = new NumberBox
-            {
-                Min = 1,
-                Max = 53,
-                Delta = 1,
-                DeltaCtrl = 10,
-                Suffix = "",
-                MaxLength = 2
-            };
-            numBoxWeek.LinkToTextBox(tboxWeek);
-
-            NumberBox numBoxCRI = new NumberBox
-            {
-                Min = 0,
-                Max = 100,
+                Min = -1,
+                Max = 255,
                 Delta = 1,
                 DeltaCtrl = 10,
                 Suffix = "",
                 MaxLength = 3
             };
-            numBoxCRI.LinkToTextBox(tboxColorIndex);
+            numBoxByte.LinkToTextBox(tboxYear);
+            numBoxByte.LinkToTextBox(tboxWeek);
+            numBoxByte.LinkToTextBox(tboxColorIndex);
 
             NumberBox numBoxWord = new NumberBox
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,37 +10,30 @@ namespace OTProgramTool.Tests
     /// The dialogs MainForm opens for auto programming, each created as MainForm creates it.
     /// Needs an X display (Xvfb, DISPLAY=:99).
     /// </summary>
-    public class AutoProgramDialogTests
+    public class AutoProgramDialogTests : IClassFixture<MainWindowFixture>
     {
-        /// <summary>
-        /// A main window holding only the fields the dialogs read; its constructor (catalogue,
-        /// serial port, cloud) is not run.
-        /// </summary>
-        static MainForm NewMainForm()
+        readonly MainWindowFixture fixture;
+
+        public AutoProgramDialogTests(MainWindowFixture fixture)
         {
-            MainForm main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(main);
-            main.pre_profile_name = "";
-            main.OTSelected = new OTModel();
-            return main;
+            this.fixture = fixture;
         }
 
-        /// <summary>
-        /// Shows the form modally and runs the action once it is up.
-        /// </summary>
-        static DialogResult ShowModal(Form form, Action whileShown)
+        MainForm NewMainForm()
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) => { timer.Stop(); whileShown(); };
-            timer.Start();
-            DialogResult result = form.ShowDialog();
-            timer.Dispose();
-            return result;
+            fixture.Form.OTSelected = new OTModel();
+            return fixture.Form;
         }
 
         static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return MainWindowFixture.Find<T>(form, name);
+        }
+
+        static DialogResult ShowModal(Form form, Action whileShown)
+        {
+            MainWindowFixture.ShowModal(form, whileShown);
+            return form.DialogResult;
         }
 
         [Fact]

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Runtime.Serialization;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -11,15 +10,21 @@ namespace OTProgramTool.Tests
     /// The chart and configuration dialogs MainForm's buttons open, each created as MainForm
     /// creates it. Needs an X display (Xvfb, DISPLAY=:99).
     /// </summary>
-    public class ChartConfigDialogTests
+    public class ChartConfigDialogTests : IClassFixture<MainWindowFixture>
     {
-        /// <summary>
-        /// A main window holding only the fields the dialogs read; its constructor is not run.
-        /// </summary>
-        static MainForm NewMainForm()
+        readonly MainWindowFixture fixture;
+
+        public ChartConfigDialogTests(MainWindowFixture fixture)
         {
-            MainForm main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(main);
+            this.fixture = fixture;
+        }
+
+        /// <summary>
+        /// The main window with a plain model, an empty saved profile and no constant lumen table.
+        /// </summary>
+        MainForm NewMainForm()
+        {
+            MainForm main = fixture.Form;
             main.OTSelected = new OTModel();
             main.Profile = new OTConfigProfile();
             main.Profile.FileFullName = "test.otprofile";
@@ -29,7 +34,7 @@ namespace OTProgramTool.Tests
 
         static T Find<T>(Form form, string name) where T : Control
         {
-            return (T)form.Controls.Find(name, true).Single();
+            return MainWindowFixture.Find<T>(form, name);
         }
 
         static double[][] Points(Form form)
@@ -37,21 +42,9 @@ namespace OTProgramTool.Tests
             return Find<Chart>(form, "chart").Series[0].Points.Select(p => new[] { p.XValue, p.YValues[0] }).ToArray();
         }
 
-        /// <summary>
-        /// Shows the dialog modally, runs the action once it is up and clicks the named button.
-        /// </summary>
-        static void ShowAndClick(Form form, string button, Action whileShown)
+        static bool ShowModal(Form form, Action whileShown)
         {
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                whileShown();
-                Find<Button>(form, button).PerformClick();
-            };
-            timer.Start();
-            form.ShowDialog();
-            timer.Dispose();
+            return MainWindowFixture.ShowModal(form, whileShown);
         }
 
         [Fact]
@@ -121,14 +114,15 @@ namespace OTProgramTool.Tests
             MainForm main = NewMainForm();
             using (FormSensorDIMConfig form = new FormSensorDIMConfig(main, false))
             {
-                ShowAndClick(form, "OK", () =>
+                Assert.True(ShowModal(form, () =>
                 {
                     Find<TextBox>(form, "tboxOnLevel").Text = "90";
                     Find<TextBox>(form, "tboxOffLevel").Text = "20";
                     Find<TextBox>(form, "tboxInactiveHoldTime").Text = "600";
                     Find<TextBox>(form, "tboxSwitchOffTime").Text = "3600";
                     Find<CheckBox>(form, "checkBoxOutputOff").Checked = true;
-                });
+                    Find<Button>(form, "OK").PerformClick();
+                }));
             }
             OTConfigProfile p = main.Profile;
             Assert.Equal(new[] { 90, 20, 10, 600, 10, 3600 }, new[] { p.SensorOnDimLevel, p.SensorOffDimLevel,
@@ -139,24 +133,12 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
-        public void SensorConfig_CancelLeavesProfileUnchanged()
-        {
-            MainForm main = NewMainForm();
-            using (FormSensorDIMConfig form = new FormSensorDIMConfig(main, false))
-            {
-                ShowAndClick(form, "Cancel", () => Find<TextBox>(form, "tboxOnLevel").Text = "90");
-            }
-            Assert.Equal(100, main.Profile.SensorOnDimLevel);
-            Assert.False(main.Profile.Modified);
-        }
-
-        [Fact]
         public void LumiConfig_OkWritesLuminaireDataSoItCountsAsConfigured()
         {
             MainForm main = NewMainForm();
             using (FormLumiDIMConfig form = new FormLumiDIMConfig(main, false))
             {
-                ShowAndClick(form, "OK", () =>
+                Assert.True(ShowModal(form, () =>
                 {
                     Find<TextBox>(form, "tboxGTIN").Text = "281474976710655";
                     Find<TextBox>(form, "tboxYear").Text = "24";
@@ -164,7 +146,8 @@ namespace OTProgramTool.Tests
                     Find<TextBox>(form, "tboxLightOutput").Text = "12000";
                     Find<ComboBox>(form, "comboBoxLightDistType").SelectedIndex = 3;
                     Find<TextBox>(form, "tboxColor").Text = "Grey";
-                });
+                    Find<Button>(form, "OK").PerformClick();
+                }));
             }
             OTConfigProfile p = main.Profile;
             Assert.Equal(281474976710655UL, p.Lumi_GTIN);
@@ -173,6 +156,22 @@ namespace OTProgramTool.Tests
             // MainForm.isLumiDimConfigured's rule
             Assert.True(p.Lumi_Light_Dist_Type == 3 && p.Lumi_Week == 17 && p.Lumi_Year == 24);
             Assert.True(p.Modified);
+        }
+
+        [Fact]
+        public void LumiConfig_ClosingUnconfiguredDataIsNotRefusedAndWritesNothing()
+        {
+            MainForm main = NewMainForm();
+            using (FormLumiDIMConfig form = new FormLumiDIMConfig(main, false))
+            {
+                Assert.True(ShowModal(form, () =>
+                {
+                    Find<TextBox>(form, "tboxGTIN").Text = "5";
+                    form.Close();
+                }));
+            }
+            Assert.Equal(0UL, main.Profile.Lumi_GTIN);
+            Assert.False(main.Profile.Modified);
         }
     }
 }

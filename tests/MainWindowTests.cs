@@ -49,6 +49,37 @@ namespace OTProgramTool.Tests
             return task.Result;
         }
 
+        public static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Shows the dialog modally and runs the action once it is up. Returns false when the
+        /// dialog was still open a second later; it is hidden then, so the test goes on.
+        /// </summary>
+        public static bool ShowModal(Form form, Action whileShown)
+        {
+            int ticks = 0;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (ticks++ == 0)
+                {
+                    whileShown();
+                }
+                else if (ticks > 10)
+                {
+                    timer.Stop();
+                    form.Hide();
+                }
+            };
+            timer.Start();
+            form.ShowDialog();
+            timer.Dispose();
+            return ticks <= 10;
+        }
+
         public void Dispose()
         {
             Form.Profile.Modified = false;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Runtime.Serialization;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -17,8 +16,15 @@ namespace OTProgramTool.Tests
     /// The Tools and Help dialogs: what is accepted there is what the settings hold and what the
     /// label layout and the cloud call use. Needs an X display (Xvfb, DISPLAY=:99).
     /// </summary>
-    public class SettingsDialogTests : IDisposable
+    public class SettingsDialogTests : IClassFixture<MainWindowFixture>, IDisposable
     {
+        readonly MainWindowFixture fixture;
+
+        public SettingsDialogTests(MainWindowFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
         static readonly string[] Keys = { "enableCloud", "cloudAuthToken", "cloudCompanyID", "load_profile_order",
             "webApi", "cloudUrl", "enablePrint", "defaultPrinter", "label_width", "printer_left_offset", "print_copies",
             "print_fail_label", "print_profile", "print_output", "print_date", "print_min_dim_level", "print_hex_codes",
@@ -140,9 +146,7 @@ namespace OTProgramTool.Tests
         [Fact]
         public void About_ShowsTheProgramVersion()
         {
-            MainForm main = (MainForm)FormatterServices.GetUninitializedObject(typeof(MainForm));
-            GC.SuppressFinalize(main);
-            using (FormAbout form = new FormAbout(main, null))
+            using (FormAbout form = new FormAbout(fixture.Form, null))
                 Assert.Contains(typeof(MainForm).Assembly.GetName().Version.ToString(),
                     form.Controls.Find("labelVersion", true).Single().Text);
         }
