@@ -17,12 +17,25 @@ namespace OTProgramTool.Tests
     /// </summary>
     public sealed class MainWindowFixture : IDisposable
     {
+        public static readonly string Home = Environment.GetEnvironmentVariable("OTPT_HOME") ?? "/tmp/otprogramtool";
+        public const string DefaultDriver = "4099 8=3";
         public readonly MainForm Form;
+
+        /// <summary>
+        /// Sets the driver behind the Combox stand-in ("none" takes it away), when it runs.
+        /// </summary>
+        public static void SetDriver(string driver)
+        {
+            if (Directory.Exists(Home))
+                File.WriteAllText(Path.Combine(Home, "driver"), driver + "\n");
+        }
 
         public MainWindowFixture()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Settings.Default.Reset();
+            // A connected driver would select its own model whenever a test selects another.
+            SetDriver("none");
             Form = new MainForm();
             // These tests leave the Combox alone; the device tests run the detection themselves.
             Form.timerDetect.Enabled = false;
@@ -82,6 +95,7 @@ namespace OTProgramTool.Tests
 
         public void Dispose()
         {
+            SetDriver(DefaultDriver);
             Form.Profile.Modified = false;
             Form.Dispose();
         }
