@@ -22,7 +22,7 @@ namespace OTProgramTool.Tests
     public class DeviceTests : IClassFixture<MainWindowFixture>, IDisposable
     {
         static readonly string Home = MainWindowFixture.Home;
-        static readonly string CloudUrl = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("OTPT_CLOUD_PORT") ?? "8090");
+        static readonly string CloudUrl = MainWindowFixture.CloudUrl;
         const string DefaultDriver = MainWindowFixture.DefaultDriver;
         const int CurrentAddress = 0x20, SaveAddress = 0x1A;
         const int SIGCONT = 18, SIGSTOP = 19;

@@ -18,6 +18,7 @@ namespace OTProgramTool.Tests
     public sealed class MainWindowFixture : IDisposable
     {
         public static readonly string Home = Environment.GetEnvironmentVariable("OTPT_HOME") ?? "/tmp/otprogramtool";
+        public static readonly string CloudUrl = "http://127.0.0.1:" + (Environment.GetEnvironmentVariable("OTPT_CLOUD_PORT") ?? "8090");
         public const string DefaultDriver = "4099 8=3";
         public readonly MainForm Form;
 
@@ -34,6 +35,8 @@ namespace OTProgramTool.Tests
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             Settings.Default.Reset();
+            // The start-up profile backup goes to the cloud stand-in.
+            Settings.Default.cloudUrl = CloudUrl;
             // A connected driver would select its own model whenever a test selects another.
             SetDriver("none");
             Form = new MainForm();
