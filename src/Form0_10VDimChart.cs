@@ -15,8 +15,6 @@ namespace OTProgramTool
 
             this.Icon = formMain.Icon;
 
-            if (formMain.OTSelected == null) { return; }
-            if (formMain.Profile == null) { return; }
             double[] curveX = formMain.OTSelected.Dimming0_10VCurveX;
             if (curveX == null) { return; }
 

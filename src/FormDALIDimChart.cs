@@ -16,7 +16,6 @@ namespace OTProgramTool
 
             this.Icon = formMain.Icon;
 
-            if (formMain.Profile == null) { return; }
             bool linear = (formMain.Profile.DALIdefaultType == 1);
             if (!linear)
             {
