@@ -130,6 +130,18 @@ namespace OTProgramTool
                 ProductionMode = true;
             }
             InitializeComponent();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                // Mono scales the controls from the designed 12x25 font but not these sizes, which
+                // Windows scales with them. It also recreates the window when ShowInTaskbar changes
+                // once shown (MainForm_Shown) and leaves the first child windows behind.
+                SizeF factor = new SizeF(CurrentAutoScaleDimensions.Width / 12F, CurrentAutoScaleDimensions.Height / 25F);
+                foreach (RowStyle row in tableLayoutPanelFeatures.RowStyles) { row.Height *= factor.Height; }
+                foreach (ToolStripItem item in statusStripMain.Items) { item.Height = (int)(item.Height * factor.Height); }
+                tableLayoutPanel1.MinimumSize = new Size((int)(tableLayoutPanel1.MinimumSize.Width * factor.Width), 0);
+                MinimumSize = new Size((int)(MinimumSize.Width * factor.Width), (int)(MinimumSize.Height * factor.Height));
+                ShowInTaskbar = true;
+            }
             InitializeCharts();
             debugToolStripMenuItem.Visible = false;
 

@@ -136,6 +136,22 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void ScaledWindowShowsTheNewModelsPanelsAndLeavesButtonsAndStatusFree()
+        {
+            main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4609);
+            Application.DoEvents();
+            Assert.True(main.Get<Panel>("panelOutputCurrentTW").IsHandleCreated);
+
+            Control features = main.Get<TableLayoutPanel>("tableLayoutPanelFeatures");
+            Control buttons = main.Get<TableLayoutPanel>("tableLayoutPanel1");
+            StatusStrip status = main.Get<StatusStrip>("statusStripMain");
+            Assert.True(features.Bottom <= buttons.Top, features.Bounds + " over " + buttons.Bounds);
+            Assert.True(buttons.Bottom <= status.Top, buttons.Bounds + " over " + status.Bounds);
+            Assert.True(main.Form.ClientRectangle.Contains(main.Form.RectangleToClient(main.Get<Button>("btnRead").RectangleToScreen(main.Get<Button>("btnRead").ClientRectangle))));
+            Assert.All(status.Items.Cast<ToolStripItem>(), item => Assert.True(item.Bounds.Bottom <= status.Height, item.Name));
+        }
+
+        [Fact]
         public void NewSaveOpenRoundTripThroughLoadProfile()
         {
             main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4099);
