@@ -983,8 +983,8 @@ namespace OTProgramTool
                     BarcodeLib.Barcode bc = new BarcodeLib.Barcode();
                     BarcodeLib.TYPE TYPE = BarcodeLib.TYPE.CODE128B;
                     BarcodeLib.SaveTypes type = BarcodeLib.SaveTypes.PNG;
-                    String[] stringSeparators = new String[] { "\\" };
-                    // The name is split on backslash only, so this assumes Windows-style paths.
+                    String[] stringSeparators = new String[] { "\\", "/" };
+                    // The name is split on either path separator.
                     // The barcode encodes the file name without its extension.
                     string[] splitFilename = xmlFileName.Split(stringSeparators, StringSplitOptions.None);
                     string save_file_name = splitFilename[splitFilename.Length - 1];

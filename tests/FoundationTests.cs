@@ -48,19 +48,15 @@ namespace OTProgramTool.Tests
             profile.SetCurrent = 1050;
             profile.DimmingMinLevel = 10;
             Settings.Default.save_barcode = true;
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = tmp;
-            try
-            {
-                Assert.True(profile.SaveToXMLFile("Shop A.otprofile"));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-            }
             string file = Path.Combine(tmp, "Shop A.otprofile");
+            Assert.True(profile.SaveToXMLFile(file));
             Assert.False(File.ReadAllText(file).StartsWith("<"));
-            Assert.True(File.Exists(Path.Combine(tmp, "Shop A.png")));
+            // The barcode lands beside the profile, not in the working folder, and holds its name.
+            Assert.False(File.Exists(Path.Combine(Environment.CurrentDirectory, "Shop A.png")));
+            using (System.Drawing.Bitmap png = new System.Drawing.Bitmap(Path.Combine(tmp, "Shop A.png")))
+            {
+                Assert.Equal("Shop A", new ZXing.BarcodeReader().Decode(png).Text);
+            }
 
             OTConfigProfile opened = new OTConfigProfile();
             Assert.True(opened.LoadFromXMLFile(file));
