@@ -158,8 +158,7 @@ namespace OTProgramTool {
             // The range is inclusive at both ends. With a min of 100 and a max of 700, "700"
             // passes, while "701" and "abc" are rejected.
             if (e.ColumnIndex == (int)Grid_Column.Current && int.TryParse(e.FormattedValue.ToString(), out temp) && temp <= OTSelected.CurrentMax && temp >= OTSelected.CurrentMin) {
-                // Writes the parsed number back so the cell holds an int. UpdatePartListFromGrid
-                // casts this value with (int).
+                // Writes the parsed number back so the cell holds an int.
                 dataGridViewPartList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = temp;
                 return;
             }
@@ -311,10 +310,9 @@ namespace OTProgramTool {
                 // Rows missing either value are left out of the list.
                 if (obj1 != null && obj2 != null) {
                     part.PartNumbers.Add(obj1.ToString());
-                    // This unboxing cast needs an int in the cell. Loaded rows take theirs from
-                    // Currents, and edited cells are converted in CellValidating and
-                    // CellValidated.
-                    part.Currents.Add((int)obj2);
+                    // Loaded rows hold an int from Currents; an edited cell may still hold the
+                    // typed text, which CellValidating has already checked as a number.
+                    part.Currents.Add(Convert.ToInt32(obj2));
                 }
             }
             PartListModified = false;

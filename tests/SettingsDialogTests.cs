@@ -144,6 +144,48 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void PartList_TypedCurrentIsSavedAndListedAgain()
+        {
+            MainForm main = fixture.Form;
+            OTCustomPartList parts = main.OTPartList;
+            string partFile = main.OTCustomPartFileName;
+            main.OTPartList = new OTCustomPartList();
+            main.OTCustomPartFileName = Path.Combine(Path.GetTempPath(), "otpt-parts-" + Guid.NewGuid().ToString("N") + ".otconfig");
+            int model = main.OTList.Items.FindIndex(m => m.IDValue == 4099);
+            try
+            {
+                using (PartListEditorForm editor = new PartListEditorForm(main))
+                {
+                    Assert.True(MainWindowFixture.ShowModal(editor, () =>
+                    {
+                        ((ComboBox)editor.Controls.Find("cbboxOTModels", true).Single()).SelectedIndex = model;
+                        // Under Mono an edited Current cell still holds the typed text when Save runs.
+                        ((DataGridView)editor.Controls.Find("dataGridViewPartList", true).Single()).Rows.Add("PN-700A", "700");
+                        editor.PartListModified = true;
+                        ((Button)editor.Controls.Find("btnSave", true).Single()).PerformClick();
+                        editor.Close();
+                    }));
+                }
+                OTCustomPartList saved = new OTCustomPartList();
+                Assert.True(saved.LoadFromXMLFile(main.OTCustomPartFileName));
+                Assert.Equal(new List<int> { 700 }, saved.Items.Single(p => p.ID == 4099).Currents);
+                using (PartListEditorForm editor = new PartListEditorForm(main))
+                {
+                    ((ComboBox)editor.Controls.Find("cbboxOTModels", true).Single()).SelectedIndex = model;
+                    DataGridViewRow row = ((DataGridView)editor.Controls.Find("dataGridViewPartList", true).Single()).Rows[0];
+                    Assert.Equal("PN-700A", row.Cells[0].Value);
+                    Assert.Equal(700, row.Cells[1].Value);
+                }
+            }
+            finally
+            {
+                File.Delete(main.OTCustomPartFileName);
+                main.OTCustomPartFileName = partFile;
+                main.OTPartList = parts;
+            }
+        }
+
+        [Fact]
         public void About_ShowsTheProgramVersion()
         {
             using (FormAbout form = new FormAbout(fixture.Form, null))
