@@ -243,8 +243,12 @@ namespace OTProgramTool.Tests
             PointAtStandIns();
             Detect(StringRes.Status_ToolReady, StringRes.Status_DriverReady);
             SelectCurrent(700);
+            // Saved as the program saves it, into the cloud stand-in's folder.
             string file = Path.Combine(Home, "cloud", "profiles", marker + ".otprofile");
-            File.WriteAllText(file, "<OTMODEL ID=\"4099\"><SetCurrent>1200</SetCurrent></OTMODEL>");
+            OTConfigProfile cloudProfile = new OTConfigProfile();
+            cloudProfile.InitProfile(form.OTSelected);
+            cloudProfile.SetCurrent = 1200;
+            Assert.True(cloudProfile.SaveToXMLFile(file));
             try
             {
                 form.LoadProfile(marker + ".otprofile");

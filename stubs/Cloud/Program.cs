@@ -1,6 +1,7 @@
 // Stands in for the profile cloud that RestCommunicator.cs calls: plain HTTP on 127.0.0.1.
 // Usage: Cloud.exe <port> <profiles folder> <token file> <records folder>
-// The token file has one "auth_token company_id" per line; profiles are <name>.otprofile files;
+// The token file has one "auth_token company_id" per line; profiles are <name>.otprofile files,
+// as the program saves them or as plain XML, and get_otprofile answers each one's XML text;
 // each OTdata record posted to /otdata/ is stored as a JSON file in the records folder.
 using System;
 using System.Collections.Generic;
@@ -52,7 +53,7 @@ namespace Cloud
                 else if (path == "/api/get_otprofile")
                 {
                     string file = Path.Combine(profiles, values["profile_name"] + ".otprofile");
-                    if (File.Exists(file)) answer = File.ReadAllText(file);
+                    if (File.Exists(file)) answer = ProfileXml(File.ReadAllText(file));
                     else status = 404;
                 }
                 else if (path == "/api/get_otprofile_list_by_key")
@@ -77,6 +78,18 @@ namespace Cloud
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }
+        }
+
+        // The .otprofile file format: each character XORed with the program's GUID (Program.appGuid),
+        // applied again to get the XML back. A file that starts with "<" is plain XML already.
+        const string FileKey = "64fa5e80-2815-44a2-87b9-16bd1d1f9b10";
+
+        static string ProfileXml(string text)
+        {
+            if (text.StartsWith("<")) return text;
+            char[] data = text.ToCharArray();
+            for (int i = 0; i < data.Length; i++) data[i] ^= FileKey[i % FileKey.Length];
+            return new string(data);
         }
     }
 }
