@@ -63,7 +63,11 @@ namespace OTProgramTool
             {
                 try
                 {
-                    Process.Start(Str_ManualFileName);
+                    // Mono tries to run the PDF itself; other hosts hand it to the desktop opener.
+                    if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                        Process.Start(Str_ManualFileName);
+                    else
+                        Process.Start("xdg-open", Str_ManualFileName);
                     opened = true;
                 }
                 catch(Exception) { }

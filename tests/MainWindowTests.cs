@@ -194,6 +194,49 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void HelpManualOpensThePdfOrSaysItCannot()
+        {
+            // An opener at the front of PATH notes what it is handed.
+            string bin = Path.Combine(Path.GetTempPath(), "otpt-open-" + Guid.NewGuid().ToString("N"));
+            string opened = Path.Combine(bin, "opened");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            int boxes = 0;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                boxes++;
+                box.Close();
+            };
+            ToolStripMenuItem manual = main.Get<ToolStripMenuItem>("manualToolStripMenuItem");
+            try
+            {
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                closer.Start();
+                manual.PerformClick();
+                for (int i = 0; i < 50 && !File.Exists(opened); i++) Thread.Sleep(100);
+                Assert.Equal(0, boxes);
+                Assert.Equal(MainForm.Str_ManualFileName, File.ReadAllText(opened).Trim());
+
+                File.Move(MainForm.Str_ManualFileName, Path.Combine(bin, MainForm.Str_ManualFileName));
+                manual.PerformClick();
+                Assert.Equal(1, boxes);
+            }
+            finally
+            {
+                closer.Dispose();
+                Environment.SetEnvironmentVariable("PATH", path);
+                if (!File.Exists(MainForm.Str_ManualFileName))
+                    File.Move(Path.Combine(bin, MainForm.Str_ManualFileName), MainForm.Str_ManualFileName);
+                Directory.Delete(bin, true);
+            }
+        }
+
+        [Fact]
         public void WebApiSelectsADriverAndReportsTheComboxStatus()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
