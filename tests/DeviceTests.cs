@@ -35,7 +35,7 @@ namespace OTProgramTool.Tests
         readonly MainWindowFixture main;
         readonly MainForm form;
         readonly List<string> boxes = new List<string>();
-        readonly System.Windows.Forms.Timer boxCloser = new System.Windows.Forms.Timer { Interval = 50 };
+        readonly System.Windows.Forms.Timer boxCloser;
 
         public DeviceTests(MainWindowFixture fixture)
         {
@@ -45,16 +45,7 @@ namespace OTProgramTool.Tests
             // The program saves the settings itself while programming; the test values stay in memory.
             Settings.Default.SettingsSaving += CancelSave;
             SetDriver(DefaultDriver);
-            // A message box would block the test: each one is noted (with its text) and closed.
-            boxCloser.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                boxes.Add(string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
-                box.Close();
-            };
-            boxCloser.Start();
+            boxCloser = MainWindowFixture.CloseBoxes(boxes);
         }
 
         public void Dispose()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -94,6 +95,25 @@ namespace OTProgramTool.Tests
             form.ShowDialog();
             timer.Dispose();
             return ticks <= 10;
+        }
+
+        /// <summary>
+        /// A started timer that notes each message box (with its text) in boxes and closes it, as a
+        /// box would block the test.
+        /// </summary>
+        public static System.Windows.Forms.Timer CloseBoxes(List<string> boxes)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+            closer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                boxes.Add(string.Join("|", box.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(box))));
+                box.Close();
+            };
+            closer.Start();
+            return closer;
         }
 
         public void Dispose()
@@ -203,28 +223,20 @@ namespace OTProgramTool.Tests
             File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
             System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
             string path = Environment.GetEnvironmentVariable("PATH");
-            int boxes = 0;
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
-            closer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box == null) return;
-                boxes++;
-                box.Close();
-            };
+            List<string> boxes = new List<string>();
+            System.Windows.Forms.Timer closer = MainWindowFixture.CloseBoxes(boxes);
             ToolStripMenuItem manual = main.Get<ToolStripMenuItem>("manualToolStripMenuItem");
             try
             {
                 Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-                closer.Start();
                 manual.PerformClick();
                 for (int i = 0; i < 50 && !File.Exists(opened); i++) Thread.Sleep(100);
-                Assert.Equal(0, boxes);
+                Assert.Empty(boxes);
                 Assert.Equal(MainForm.Str_ManualFileName, File.ReadAllText(opened).Trim());
 
                 File.Move(MainForm.Str_ManualFileName, Path.Combine(bin, MainForm.Str_ManualFileName));
                 manual.PerformClick();
-                Assert.Equal(1, boxes);
+                Assert.Single(boxes);
             }
             finally
             {
