@@ -92,7 +92,7 @@ namespace OTProgramTool
                 else
                     tboxSetVoltageCh1.Text = Profile.SetVoltageCh1.ToString();
 
-                if (Profile.SetVoltageCh2 < numboxSetVoltageCh1.Min)
+                if (Profile.SetVoltageCh2 < numboxSetVoltageCh2.Min)
                 {
                     tboxSetVoltageCh2.Text = numboxSetVoltageCh2.Min.ToString();
                     Profile.SetVoltageCh2 = Int32.Parse(tboxSetVoltageCh2.Text);

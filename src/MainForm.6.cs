@@ -419,9 +419,7 @@ namespace OTProgramTool
                 }
                 // Set OT Programmer Flag
                 byte data = 0;
-                // The value is read from OT_Programmer_FlagAddress but written to
-                // OT_Programmer_CounterAddress.
-                if (!comPort.GetByte(OTSelected.OT_Programmer_FlagAddress, out data))
+                if (!comPort.GetByte(OTSelected.OT_Programmer_CounterAddress, out data))
                 {
                     Console.WriteLine("\rread error OT Programmer Counter\n");
                     return false;

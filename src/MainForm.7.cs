@@ -217,6 +217,8 @@ namespace OTProgramTool
                         return;
                     CLMList.Items.RemoveAt(e.ColumnIndex);
                     change = true;
+                    CLMList.UpdateToProfile(Profile);
+                    Profile.Modified = true;
                     return;
                 }
 
@@ -277,6 +279,8 @@ namespace OTProgramTool
 
                     CLMList.Items.RemoveAt(e.ColumnIndex);
                     change = true;
+                    CLMList.UpdateToProfile(Profile);
+                    Profile.Modified = true;
                     return;
                 }
 
@@ -721,6 +725,7 @@ namespace OTProgramTool
         {
             Form_Printing p = new Form_Printing();
             p.ShowDialog();
+            p.Dispose();
 
            
         }
@@ -769,9 +774,10 @@ namespace OTProgramTool
         private void textBoxDaliInput_TextChanged(object sender, EventArgs e)
         {
 
-            if (textBoxDaliInput.Text == "")
+            int value;
+            if (!Int32.TryParse(textBoxDaliInput.Text, out value))
                 return;
-            Profile.DALIdefaultValue = Int32.Parse(textBoxDaliInput.Text);
+            Profile.DALIdefaultValue = value;
             Profile.Modified = true;
         }
         private void debugToolStripMenuItem_Click(object sender, EventArgs e)
@@ -809,6 +815,7 @@ namespace OTProgramTool
                     FormSensorDIMConfig f = new FormSensorDIMConfig(this, driver_changed);
                     driver_changed = false;
                     f.ShowDialog();
+                    f.Dispose();
                 }
             }
             else
@@ -833,6 +840,7 @@ namespace OTProgramTool
                     Profile.Modified = true;
                     astro_config_change = true;
                 }
+                f.Dispose();
             }
 
         }
@@ -939,9 +947,10 @@ namespace OTProgramTool
 
         private void em_current_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (em_current_textBox.Text == "")
+            int current;
+            if (!Int32.TryParse(em_current_textBox.Text, out current))
                 return;
-            Profile.EMCurrent = Int32.Parse(em_current_textBox.Text);
+            Profile.EMCurrent = current;
             calculate_em_power();
         }
         #endregion

@@ -106,6 +106,7 @@ namespace OTProgramTool
                 FormLumiDIMConfig formLumiDIMConfig = new FormLumiDIMConfig(this, driver_changed);
                 driver_changed = false;
                 formLumiDIMConfig.ShowDialog();
+                formLumiDIMConfig.Dispose();
             }
         }
 
@@ -778,15 +779,16 @@ namespace OTProgramTool
 
 
         /// <summary>
-        /// An empty box is skipped so that clearing the field does not throw. Other non-numeric
-        /// text still makes int.Parse throw.
+        /// An empty box, or text that is not a whole number (pasted text can be), is skipped so
+        /// that it does not throw.
         /// </summary>
         private void em_voltage_textBox_TextChanged(object sender, EventArgs e)
         {
-            if (em_voltage_textBox.Text == "")
+            int voltage;
+            if (!int.TryParse(em_voltage_textBox.Text, out voltage))
                 return;
 
-            Profile.EMOutputVoltage = int.Parse(em_voltage_textBox.Text);
+            Profile.EMOutputVoltage = voltage;
             calculate_em_power();
         }
 
@@ -845,7 +847,7 @@ namespace OTProgramTool
                 }
                 else
                 {
-                    this.cbbox_TW_SyrovioLE_NAED.Items.IndexOf(Profile.TWSelectedBoardNaed.ToString());
+                    this.cbbox_TW_SyrovioLE_NAED.SelectedIndex = this.cbbox_TW_SyrovioLE_NAED.Items.IndexOf(Profile.TWSelectedBoardNaed.ToString());
                 }
 
                 // A stored value of 0 is treated as unset and gets the default of 4000. The

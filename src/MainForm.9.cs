@@ -123,13 +123,14 @@ namespace OTProgramTool {
                  Profile.CLEmode = 1;
                 
             } else {
-                // Leaving custom mode marks the settings valid straight away, without rerunning
-                // the lumen check.
+                // Leaving custom mode marks the settings valid, then reruns the lumen check on the
+                // board entries, which takes that back when they exceed the driver's limits.
                 Profile.CLEmode = 0;
                 panelTW_CustomLE.Visible = false;
                 panelTW_SyrovioLE.Visible = true;
                 btnAutoProgram.Enabled = true;
                 driverSettingsAreValid = true;
+                evalTWform();
             }
 
             tBoxLumenError.Clear();

@@ -502,6 +502,10 @@ namespace OTProgramTool
             dataGridViewConstLumen.Rows[0].Cells[0].Style.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewConstLumen.Rows[0].ReadOnly = true;
             dataGridViewConstLumen.Rows[0].Cells[0].ReadOnly = false;
+            // Windows makes the row editable for that cell (and its other cells read-only); Mono
+            // keeps the whole row read-only.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                dataGridViewConstLumen.Rows[0].ReadOnly = false;
             dataGridViewConstLumen.Rows[0].Cells[0].Selected = true;
             dataGridViewConstLumen.Rows[0].Cells[0].Selected = false;
 
@@ -627,7 +631,7 @@ namespace OTProgramTool
                 {
                     try
                     {
-                        WebServer ws = new WebServer(SendWebApiResponse, "http://+:80/Temporary_Listen_Addresses/OTP/");
+                        WebServer ws = new WebServer(SendWebApiResponse, "http://localhost:80/Temporary_Listen_Addresses/OTP/");
                         ws.Run();
                         MessageBox.Show("Web API could not access localhost:8000.\nWeb API services can be accessed from this URL: \"http://localhost/Temporary_Listen_Addresses/OTP/\"");
                     }
@@ -653,7 +657,8 @@ namespace OTProgramTool
 
         public string SendWebApiResponse(HttpListenerRequest request)
         {
-            string raw_url = request.RawUrl;
+            // Under the fallback address the path begins with its folder, which is no parameter.
+            string raw_url = request.RawUrl.Replace("/Temporary_Listen_Addresses/OTP/", "/");
             String[] param_tokens = raw_url.Split('/');
             Console.WriteLine(request.RawUrl);
 

@@ -194,6 +194,121 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void ConstantLumenEntryClearedInTheGridLeavesTheProfile()
+        {
+            main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4099);
+            main.Form.Profile.Modified = false;
+            main.Get<ToolStripMenuItem>("newProfileToolStripMenuItem").PerformClick();
+            main.Get<CheckBox>("ckboxConstLumen").Checked = true;
+            DataGridView grid = main.Get<DataGridView>("dataGridViewConstLumen");
+            Action<CLMRows, int, string> edit = (row, col, text) =>
+            {
+                grid.CurrentCell = grid[col, (int)row];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = text;
+                grid.CurrentCell = grid[0, 1 - (int)row];
+            };
+            // Mono's grid cannot commit an empty cell (it parses the text as Int32 before the
+            // validation), so a cleared cell goes to the grid's validation handler directly.
+            MethodInfo validating = typeof(MainForm).GetMethod("dataGridViewConstLumen_CellValidating", BindingFlags.Instance | BindingFlags.NonPublic);
+            ConstructorInfo cleared = typeof(DataGridViewCellValidatingEventArgs).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Single();
+            int last = main.Form.CLMList.Items.Count;
+
+            edit(CLMRows.Hours, last, "100");
+            edit(CLMRows.Brightness, last, "110");
+            Assert.Equal(100, main.Form.Profile.ConstLumenkHours[last]);
+            Assert.Equal(110, main.Form.Profile.ConstLumenPercent[last]);
+
+            // Clearing the percent, or the kHours while the percent is filled, removes the entry.
+            foreach (CLMRows row in new[] { CLMRows.Brightness, CLMRows.Hours })
+            {
+                main.Form.CLMList.FillDataGrid(grid);
+                if (row == CLMRows.Hours)
+                    edit(CLMRows.Hours, last, "100");
+                validating.Invoke(main.Form, new object[] { grid, cleared.Invoke(new object[] { last, (int)row, "" }) });
+                Assert.Equal(OTConfigProfile.ConstLumenEndkHours, main.Form.Profile.ConstLumenkHours[last]);
+            }
+            main.Form.Profile.Modified = false;
+        }
+
+        [Fact]
+        public void LeavingCustomLightEngineChecksTheBoardLumensAgain()
+        {
+            List<string> boxes = new List<string>();
+            System.Windows.Forms.Timer closer = MainWindowFixture.CloseBoxes(boxes);
+            CheckBox tunableWhite = main.Get<CheckBox>("ckboxTunableWhite"), custom = main.Get<CheckBox>("ckboxTW_CustomLE");
+            try
+            {
+                main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4609);
+                tunableWhite.Checked = true;
+                main.Get<TextBox>("tbox_TW_MaxLumens").Text = "99999";
+                Assert.False(main.Form.driverSettingsAreValid);
+
+                custom.Checked = true;
+                custom.Checked = false;
+                Assert.False(main.Form.driverSettingsAreValid);
+                Assert.False(main.Get<Button>("btnAutoProgram").Enabled);
+            }
+            finally
+            {
+                tunableWhite.Checked = false;
+                main.Form.Profile.Modified = false;
+                closer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void PastedTextThatIsNoNumberLeavesTheEmergencyAndDaliValues()
+        {
+            main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4354);
+            TextBox voltage = main.Get<TextBox>("em_voltage_textBox"), current = main.Get<TextBox>("em_current_textBox");
+            voltage.Text = "4a";
+            current.Text = "3-";
+            Assert.Equal(40, main.Form.Profile.EMOutputVoltage);
+            Assert.Equal(300, main.Form.Profile.EMCurrent);
+            voltage.Text = "45";
+            Assert.Equal(45, main.Form.Profile.EMOutputVoltage);
+
+            main.Get<ComboBox>("cbboxOTModels").SelectedIndex = IndexOf(4098);
+            int dali = main.Form.Profile.DALIdefaultValue;
+            main.Get<TextBox>("textBoxDaliInput").Text = "1.5";
+            Assert.Equal(dali, main.Form.Profile.DALIdefaultValue);
+            main.Form.Profile.Modified = false;
+        }
+
+        [Fact]
+        public void WebApiTakesTheLocalFallbackAddressWhenPort8000IsTaken()
+        {
+            new WebServer(r => "taken", "http://localhost:8000/").Run();
+            List<string> boxes = new List<string>();
+            System.Windows.Forms.Timer closer = MainWindowFixture.CloseBoxes(boxes);
+            bool webApi = Settings.Default.webApi;
+            // The program saves the settings while it starts; the test value stays in memory.
+            System.Configuration.SettingsSavingEventHandler cancelSave = (s, e) => e.Cancel = true;
+            Settings.Default.SettingsSaving += cancelSave;
+            MainForm second = null;
+            try
+            {
+                Settings.Default.webApi = true;
+                second = new MainForm();
+                second.timerDetect.Enabled = false;
+                Assert.NotEqual(IntPtr.Zero, second.Handle);
+                Assert.Contains("Temporary_Listen_Addresses", boxes.Single());
+                Assert.Equal(((ToolStripStatusLabel)typeof(MainForm).GetField("statusLabelComboxStatus", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(second)).Text, MainWindowFixture.Pump(() =>
+                    new WebClient().DownloadString("http://localhost/Temporary_Listen_Addresses/OTP/combox_status")));
+                // Only this machine's loopback address answers, not every address of the host.
+                Assert.Throws<SocketException>(() => new TcpClient("127.0.0.2", 80).Close());
+            }
+            finally
+            {
+                Settings.Default.webApi = webApi;
+                Settings.Default.SettingsSaving -= cancelSave;
+                closer.Dispose();
+                second?.Dispose();
+            }
+        }
+
+        [Fact]
         public void LanguageSwitchChangesTheTexts()
         {
             ToolStripMenuItem file = main.Get<ToolStripMenuItem>("fileToolStripMenuItem");
