@@ -324,15 +324,15 @@ namespace OTProgramTool
                 }
                 data = vals[3] << 24 | vals[2] << 16 | vals[1] << 8 | vals[0];
             }
-            else //(endian == 1) -- big endian, LSB receieved first, reverse order.
+            else //(endian == 1) -- LSB receieved first, as WriteInt writes it with endian 1.
             {
                 for (i = 0; i < len; i++)
                 {
-                    // With endian 1 the byte at address lands in vals[0] and ends up as the top
-                    // byte, so with len 2, bytes 0x12 then 0x34 give 0x12340000.
+                    // With endian 1 the byte at address lands in vals[0], the lowest byte, so with
+                    // len 2, bytes 0x34 then 0x12 give 0x1234.
                     if (!GetByte(address + i, out vals[i])) return false; 
                 }
-                data = vals[0] << 24 | vals[1] << 16 | vals[2] << 8 | vals[3];
+                data = vals[3] << 24 | vals[2] << 16 | vals[1] << 8 | vals[0];
             }
             return true;
         } // GetInt
@@ -508,9 +508,8 @@ namespace OTProgramTool
             if (val0 == 'o' && val1 == 'o') return (true); // combox responded "OK" "OK"
             // Sometimes Combox/OT don't respond properly, but the write actually did succeed. Double-check
             int maybe_it_worked; // get the data
-            // The read-back result is ignored; if the read fails, maybe_it_worked is 0, so writing
-            // 0 is reported as success.
-            GetWord(address, out maybe_it_worked, 0);
+            // A failed read-back is a failed write.
+            if (!GetWord(address, out maybe_it_worked, 0)) return false;
             // compare write value to read value, report success if identical.
             if (maybe_it_worked == data) return (true);
             // something failed during the write. Write command failed to go through.
@@ -524,9 +523,9 @@ namespace OTProgramTool
         /// <returns>true on success, false on failure</returns>
         public bool WriteByte(int address, int data)
         {
-            // Unlike WriteWord there is no isComboxReady check, so on a closed port
-            // DiscardInBuffer can throw instead of returning false.
+            // As in WriteWord, the value is recorded before the ready check.
             memory_map[address] = data;
+            if (!isComboxReady) return false; // connection to combox not established, fail.
             // Same 0 to 255 address range as WriteWord, with data limited to one byte.
             if (address > 255 || address < 0 || data > 255 || data < 0) // bad inputs, fail
             {
@@ -548,7 +547,7 @@ namespace OTProgramTool
             if (val == 'o') return (val == 'o'); // combox responded "OK"
             // Sometimes Combox/OT don't respond properly, but the write actually did succeed. Double-check
             byte maybe_it_worked; // get the data
-            GetByte(address, out maybe_it_worked);
+            if (!GetByte(address, out maybe_it_worked)) return false;
             // compare write value to read value, report success if identical.
             if (maybe_it_worked == (byte)data) return (true);
             // something failed during the write. Write command failed to go through.

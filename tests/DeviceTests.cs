@@ -195,6 +195,19 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void ComPortReadsAnIntegerStoredLeastSignificantByteFirst()
+        {
+            SetDriver(DefaultDriver + " 32=26 33=4");   // 1050 at 0x20, low byte first
+            ComPort port = new ComPort { OTIDAddress = 2 };
+            port.CheckOTStatusThenStop();
+            int value;
+            bool read = port.GetInt(CurrentAddress, out value, 2, 1);
+            port.Port.Close();
+            Assert.True(read);
+            Assert.Equal(1050, value);
+        }
+
+        [Fact]
         public void ReadButtonFillsTheProfileFromTheDriver()
         {
             SetDriver(DefaultDriver + " 32=26 33=4");   // set current 1050 mA
