@@ -148,6 +148,8 @@ namespace OTProgramTool
                         {
                             if (row["status"].Equals("0"))
                             {
+                                // A disabled copy kept from before gives way to the current file.
+                                File.Delete(profilePath + @"\" + profile_name + "_DISABLED.otprofile");
                                 File.Move(
                                 profilePath + @"\" + profile_name + ".otprofile",
                                 profilePath + @"\" + profile_name + "_DISABLED.otprofile"
@@ -161,6 +163,9 @@ namespace OTProgramTool
                         else
                         {
                             System.String profileStr = get_profile(profile_name);
+                            // An empty answer is a failed download or cloud sync turned off: no file is
+                            // written, so the profile is fetched on the next backup.
+                            if (profileStr == "") continue;
                             if (row["status"].Equals("0"))
                             {
                                 File.WriteAllText(profilePath + @"\" + profile_name + "_DISABLED.otprofile", Utility.EncryptString(profileStr));

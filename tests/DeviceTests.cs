@@ -267,6 +267,74 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void ProfileBackupFetchesAProfileItCouldNotDownloadBefore()
+        {
+            PointAtStandIns();
+            string file = Path.Combine(Home, "cloud", "profiles", marker + ".otprofile");
+            string backup = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "eldoLED OTProgram Tool", "otprofiles", marker + ".otprofile");
+            OTConfigProfile cloudProfile = new OTConfigProfile();
+            cloudProfile.InitProfile(form.OTSelected);
+            cloudProfile.SetCurrent = 1200;
+            Assert.True(cloudProfile.SaveToXMLFile(file));
+            try
+            {
+                // With cloud sync off the list still comes, but the profile itself does not.
+                Settings.Default.enableCloud = false;
+                new RestCommunicator().profile_backup();
+                Settings.Default.enableCloud = true;
+                new RestCommunicator().profile_backup();
+                Assert.Contains("1200", Utility.EncryptString(File.ReadAllText(backup)));
+            }
+            finally
+            {
+                File.Delete(file);
+                File.Delete(backup);
+            }
+        }
+
+        [Fact]
+        public void ProfileBackupDisablesEachProfileTheCloudMarksDisabled()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "eldoLED OTProgram Tool", "otprofiles");
+            string[] names = { marker + "a", marker + "b" };
+            Directory.CreateDirectory(folder);
+            foreach (string name in names)
+            {
+                File.WriteAllText(Path.Combine(folder, name + ".otprofile"), "current");
+                File.WriteAllText(Path.Combine(folder, name + "_DISABLED.otprofile"), "earlier");
+            }
+            // A cloud that lists both as disabled, which the stand-in never does.
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            Settings.Default.cloudUrl = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            HttpListener cloud = new HttpListener();
+            cloud.Prefixes.Add(Settings.Default.cloudUrl + "/");
+            cloud.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext context = cloud.GetContext();
+                byte[] list = System.Text.Encoding.UTF8.GetBytes("[" + string.Join(",", names.Select(n => "{\"name\":\"" + n + "\",\"status\":\"0\"}")) + "]");
+                context.Response.OutputStream.Write(list, 0, list.Length);
+                context.Response.Close();
+            });
+            try
+            {
+                new RestCommunicator().profile_backup();
+                Assert.All(names, n => Assert.False(File.Exists(Path.Combine(folder, n + ".otprofile"))));
+                Assert.All(names, n => Assert.Equal("current", File.ReadAllText(Path.Combine(folder, n + "_DISABLED.otprofile"))));
+            }
+            finally
+            {
+                cloud.Close();
+                foreach (string file in names.SelectMany(n => new[] { n + ".otprofile", n + "_DISABLED.otprofile" }))
+                    File.Delete(Path.Combine(folder, file));
+            }
+        }
+
+        [Fact]
         public void WebApiProgramCallProgramsTheConnectedDriver()
         {
             Settings.Default.webApi = true;
