@@ -29,7 +29,17 @@ namespace OTProgramTool
             // Same folder under shared application data that Log and activity_log use.
             log_path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + @"dorlaRo OTProgram Tool";
 
-            if (!Directory.Exists(log_path)) Directory.CreateDirectory(log_path);
+            if (!Directory.Exists(log_path))
+            {
+                DirectoryInfo dInfo = Directory.CreateDirectory(log_path);
+                // The folder and the CSV get the shared rights that Log gives them.
+                if (HasAccessRules)
+                {
+                    DirectorySecurity dSecurity = dInfo.GetAccessControl();
+                    dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ReadAndExecute | FileSystemRights.Write, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                    dInfo.SetAccessControl(dSecurity);
+                }
+            }
 
 
             if (!HasWritePermissionOnDir(log_path))
@@ -53,6 +63,12 @@ namespace OTProgramTool
                     //Close the writer
                     header_writer.Close();
 
+                    if (HasAccessRules)
+                    {
+                        FileSecurity fileSecurity = File.GetAccessControl(log_path + @"\" + GetLogFileName());
+                        fileSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Modify, AccessControlType.Allow));
+                        File.SetAccessControl(log_path + @"\" + GetLogFileName(), fileSecurity);
+                    }
                 }
 
             }
@@ -110,9 +126,10 @@ namespace OTProgramTool
             {
                 DirectoryInfo dInfo = Directory.CreateDirectory(log_path);
                 DirectorySecurity dSecurity = dInfo.GetAccessControl();
-                // Everyone gets full control, inherited by files and subfolders, so operators on
-                // other accounts of this machine can append to the shared logs.
-                dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
+                // Everyone gets read and write, inherited by files and subfolders, so operators on
+                // other accounts of this machine can append to the shared logs but not delete them or
+                // change their rights.
+                dSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.ReadAndExecute | FileSystemRights.Write, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.NoPropagateInherit, AccessControlType.Allow));
                 dInfo.SetAccessControl(dSecurity);
             }
 
