@@ -27,6 +27,7 @@ namespace OTProgramTool
             if (cbbox == null)
                 return;
             cbbox.SelectedIndexChanged += new EventHandler(cbbox_SelectedIndexChanged);
+            Previous_SelectedIndex = cbbox.SelectedIndex;
             }
 
         void cbbox_SelectedIndexChanged(object sender, EventArgs e)
@@ -48,8 +49,8 @@ namespace OTProgramTool
             if (cancelArgs.Cancel)
                 {
                 this.IsChangeInternal = true;
-                // Before the first accepted change Previous_SelectedIndex is -1, so a cancel
-                // clears the selection.
+                // Before the first accepted change Previous_SelectedIndex is the index the combo
+                // box had when it was wrapped, so a cancel restores that.
                 cb.SelectedIndex = Previous_SelectedIndex;
                 return;
                 }

@@ -292,7 +292,7 @@ namespace OTProgramTool
 		{
 			Console.WriteLine("dimStartTime_ValueChanged");
 			Console.WriteLine(Profile.as_DIMStart.ToString());
-			// After a location change, the next change is only recorded as the previous value. It
+			// The change a location change raises is only recorded as the previous value. It
 			// skips stepping and range checks, and it clears the flag.
 			if (location_changed)
 			{
@@ -314,8 +314,9 @@ namespace OTProgramTool
 				// picker spins one field at a time and does not carry into the next field. So the
 				// new value is rebuilt from the previous one with AddMinutes/AddHours, which does
 				// carry. A minute wrap from 0 to 59 counts as a step down even though the raw
-				// difference is positive.
-				if ((d.Minute * 60) % 300 != 0)
+				// difference is positive. A spin of the hour field keeps the minute and is not a
+				// minute step.
+				if ((d.Minute * 60) % 300 != 0 && d.Minute != mPrevDateStart.Minute)
 				{
 					if (((d - mPrevDateStart).Ticks < 0) || (mPrevDateStart.Minute == 0 && d.Minute == 59))
 					{
@@ -350,18 +351,16 @@ namespace OTProgramTool
 
 
 				DateTime t = dimStartTime.Value;
-				// This encodes the time as H.MM to compare with min_allowed_start_time, so 18:30
-				// becomes 18.30, not 18.5. Only the time of day counts; the picker's day plays no
-				// part.
-				double time_min = t.Hour + ((double)t.Minute)/100;
-				Console.WriteLine(time_min.ToString() + " = " + ((double)t.Hour).ToString() + "+" + ((double)t.Minute).ToString() + "/100");
+				// This is the time in hours, as min_allowed_start_time, so 18:30 becomes 18.5. Only
+				// the time of day counts; the picker's day plays no part.
+				double time_min = t.Hour + ((double)t.Minute)/60;
+				Console.WriteLine(time_min.ToString() + " = " + ((double)t.Hour).ToString() + "+" + ((double)t.Minute).ToString() + "/60");
 
 				DateTime d2 = dimStartTime.Value;
 				if (time_min <= min_allowed_start_time)
 				{
-					// This is the inverse of that encoding. The whole part is hours and the
-					// fractional part times 100 is minutes, so 18.3 gives 18:30 today.
-					dimStartTime.Value = DateTime.Today.AddHours((int)min_allowed_start_time).AddMinutes((min_allowed_start_time - Math.Floor(min_allowed_start_time)) * 100);
+					// Hours with a fraction, as location_change sets it, so 17.5 gives 17:30 today.
+					dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time);
 					Console.WriteLine ("Setting dimStartTime (9):" + dimStartTime.Value.ToString());
 				}
 				else
@@ -391,7 +390,7 @@ namespace OTProgramTool
 				mBusy = true;
 				DateTime d = dimDuration1.Value;
 
-				if ((d.Minute * 60) % 300 != 0)
+				if ((d.Minute * 60) % 300 != 0 && d.Minute != mPrevDateDuration1.Minute)
 				{
 					if (((d - mPrevDateDuration1).Ticks < 0) || (mPrevDateDuration1.Minute == 0 && d.Minute == 59))
 					{
@@ -423,7 +422,7 @@ namespace OTProgramTool
 
 			DateTime d2 = dimDuration1.Value;
 			// validate that dimDuration
-			if (d2.Day < DateTime.Today.Day) 
+			if (d2.Date < DateTime.Today) 
 			{
 				// A duration stepped back into the previous day is reset to 00:00 today, and the
 				// previous value is not updated.
@@ -450,7 +449,7 @@ namespace OTProgramTool
 				mBusy = true;
 				DateTime d = dimDuration2.Value;
 
-				if ((d.Minute * 60) % 300 != 0)
+				if ((d.Minute * 60) % 300 != 0 && d.Minute != mPrevDateDuration2.Minute)
 				{
 					if (((d - mPrevDateDuration2).Ticks < 0) || (mPrevDateDuration2.Minute == 0 && d.Minute == 59))
 					{
@@ -482,7 +481,7 @@ namespace OTProgramTool
 
 			DateTime d2 = dimDuration2.Value;
 
-			if (d2.Day < DateTime.Today.Day) 
+			if (d2.Date < DateTime.Today) 
 			{
 				dimDuration2.Value = DateTime.Today;
 			}
@@ -504,7 +503,7 @@ namespace OTProgramTool
 				mBusy = true;
 				DateTime d = dimDuration3.Value;
 
-				if ((d.Minute * 60) % 300 != 0)
+				if ((d.Minute * 60) % 300 != 0 && d.Minute != mPrevDateDuration3.Minute)
 				{
 					if (((d - mPrevDateDuration3).Ticks < 0) || (mPrevDateDuration3.Minute == 0 && d.Minute == 59))
 					{
@@ -535,7 +534,7 @@ namespace OTProgramTool
 			// end adjust minutes
 
 			DateTime d2 = dimDuration3.Value;
-			if (d2.Day < DateTime.Today.Day) 
+			if (d2.Date < DateTime.Today) 
 			{
 				dimDuration3.Value = DateTime.Today;
 			}
@@ -657,7 +656,7 @@ namespace OTProgramTool
 			int add_day_day = 0;
 			// A start dated tomorrow adds 24 hours, so after-midnight starts land past 1.0 without
 			// the 13:00 offset.
-			if (dimStartTime.Value.Day > DateTime.Today.Day)
+			if (dimStartTime.Value.Date > DateTime.Today)
 			{
 				add_day_day = 24;
 			}
@@ -726,7 +725,7 @@ namespace OTProgramTool
 			int level = Convert.ToInt32 (this.dimLevel2.Text);
 			int add_day_day = 0;
 			
-			if (dimStartTime.Value.Day > DateTime.Today.Day)
+			if (dimStartTime.Value.Date > DateTime.Today)
 			{
 				add_day_day = 24;
 			}
@@ -791,7 +790,7 @@ namespace OTProgramTool
 			int level = Convert.ToInt32 (this.dimLevel3.Text);
 			int add_day_day = 0;
 			
-			if (dimStartTime.Value.Day > DateTime.Today.Day)
+			if (dimStartTime.Value.Date > DateTime.Today)
 			{
 				add_day_day = 24;
 			}
@@ -854,7 +853,7 @@ namespace OTProgramTool
 			int level = Convert.ToInt32 (this.dimLevel4.Text);
 			int add_day_day = 0;
 			
-			if (dimStartTime.Value.Day > DateTime.Today.Day)
+			if (dimStartTime.Value.Date > DateTime.Today)
 			{
 				add_day_day = 24;
 			}
@@ -1074,10 +1073,11 @@ namespace OTProgramTool
 			// 18.0.
 			min_allowed_start_time = power_on_min * 24;
 			Console.WriteLine("min_allowed_start_time: " + min_allowed_start_time.ToString());
-			this.dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time).AddMinutes(0);
-			// This is set after the assignment above, so it affects the next dimStartTime change
-			// and not the one just raised.
+			// The flag holds only for the change this assignment raises, which then skips the
+			// checks; it is cleared after it, so the user's next change is checked.
 			location_changed = true;
+			this.dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time).AddMinutes(0);
+			location_changed = false;
 			Console.WriteLine("dimStartTime.Value: (3) " + dimStartTime.Value.ToString());
 
 			powerOffMax = power_off_max;

@@ -89,19 +89,19 @@ namespace OTProgramTool {
                         this.chart.Series[0].Points.AddXY(t, Y);
                     }
                 }
-                // Here the output is linear in the pull-up divider ratio t/(t+R). With R 10, start
-                // 20 and end 10, t = 15 gives a ratio of 0.6, 40% of the way from 0.667 to 0.5, so
-                // a minimum of 50 gives 80.
-                if (!formMain.OTSelected.HasSensorDIM && formMain.Profile.InternalNTCDerateStartT - formMain.Profile.InternalNTCDerateEndT > 1) {
-                    double X1 = formMain.Profile.InternalNTCDerateStartT /
-                        (formMain.Profile.InternalNTCDerateStartT + formMain.OTSelected.NTCDeratePullupR);
-                    double X2 = formMain.Profile.InternalNTCDerateEndT /
-                        (formMain.Profile.InternalNTCDerateEndT + formMain.OTSelected.NTCDeratePullupR);
+                // In resistance mode the output is linear in the pull-up divider ratio t/(t+R) of the
+                // LED sensor's resistance. With R 10, start 20 and end 10, t = 15 gives a ratio of
+                // 0.6, 40% of the way from 0.667 to 0.5, so a minimum of 50 gives 80.
+                if (!formMain.OTSelected.HasSensorDIM && !formMain.Profile.InternalNTCDerateEnabled && formMain.Profile.LEDDerateStartR - formMain.Profile.LEDDerateEndR > 1) {
+                    double X1 = formMain.Profile.LEDDerateStartR /
+                        (formMain.Profile.LEDDerateStartR + formMain.OTSelected.NTCDeratePullupR);
+                    double X2 = formMain.Profile.LEDDerateEndR /
+                        (formMain.Profile.LEDDerateEndR + formMain.OTSelected.NTCDeratePullupR);
                     // Points every 0.5 from start down to just above end; the end knee itself is
                     // added below.
-                    for (double t = formMain.Profile.InternalNTCDerateStartT; t > formMain.Profile.InternalNTCDerateEndT; t -= 0.5) {
+                    for (double t = formMain.Profile.LEDDerateStartR; t > formMain.Profile.LEDDerateEndR; t -= 0.5) {
                         double X = t / (t + formMain.OTSelected.NTCDeratePullupR);
-                        double Y = 100 + (X - X1) / (X2 - X1) * (formMain.Profile.InternalNTCDerateMinLevel - 100);
+                        double Y = 100 + (X - X1) / (X2 - X1) * (formMain.Profile.LEDDerateMinLevel - 100);
                         this.chart.Series[0].Points.AddXY(t, Y);
                     }
                 }
@@ -116,8 +116,8 @@ namespace OTProgramTool {
                     this.chart.Series[0].Points.Last().Label = this.chart.Series[0].Points.Last().XValue.ToString() + "kΩ";
                     this.chart.Series[0].Points.AddXY(formMain.OTSelected.NTCDerateMinR, formMain.Profile.LEDDerateMinLevel);
                 }
-                this.chart.Series[0].Points.Last().IsValueShownAsLabel = true;
-                this.chart.Series[0].Points.Last().CustomProperties = "LabelStyle=Left";
+                this.chart.Series[0].Points[this.chart.Series[0].Points.Count - 2].IsValueShownAsLabel = true;
+                this.chart.Series[0].Points[this.chart.Series[0].Points.Count - 2].CustomProperties = "LabelStyle=Left";
 
                 // Labels the last point with its output percentage, e.g. "50%", placed above and
                 // to the left.

@@ -23,8 +23,8 @@ namespace OTProgramTool {
             btnLoadProfile.Text = StringRes.FormBarcode_BtnLoadProfile;
             btnCancel.Text = StringRes.Cancel;
             Console.WriteLine("setting window_open - True 1");
-            // Set here and cleared on Return and on close, so the main form can tell this window
-            // is up.
+            // Set here, cleared on Return and on close and set again when Return finds no profile,
+            // so the main form can tell this window is up.
             formMain.profile_window_is_open = true;
 
             // A pending name is put into the box and loaded at once when the form loads.
@@ -97,6 +97,7 @@ namespace OTProgramTool {
                 var location = new Point(0, tboxScanBarcode.Height);
                 String msg = String.Format(StringRes.FormBarcode_MsgCannotFind, profileName);
                 tpMessage.Show(msg, tboxScanBarcode, location, 3000);
+                formMain.profile_window_is_open = true;
                 tboxScanBarcode.Focus();
                 tboxScanBarcode.SelectAll();
             }

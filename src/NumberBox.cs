@@ -153,10 +153,14 @@ namespace OTProgramTool
 
             tb.SelectAll();
             double value;
+            // The suffix a step adds is removed before parsing, as in AddDeltaToValue.
+            string number = tb.Text;
+            if (!string.IsNullOrEmpty(Suffix))
+                number = number.Replace(Suffix, "").Trim();
 
             // The double range applies while Max is above zero.
             if (Max > 0 &&
-                double.TryParse(tb.Text,out value) && value >= Min && 
+                double.TryParse(number,out value) && value >= Min && 
                 ((Max > 0 && value <= Max) || (Max == 0 && value <= LongMax)))
             {
                 e.Cancel = false;
@@ -165,7 +169,7 @@ namespace OTProgramTool
             else if (!(Max > 0) && LongMax > 0)
             {
                 ulong _value;
-                if (ulong.TryParse(tb.Text, out _value) &&
+                if (ulong.TryParse(number, out _value) &&
                     _value <= LongMax)
                 {
                     e.Cancel = false;
@@ -219,6 +223,7 @@ namespace OTProgramTool
                     {
                         //Restrict insert when input match regular value
                         e.Handled = true;
+                        return;
 
                     }
                     else

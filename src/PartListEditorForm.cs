@@ -330,6 +330,7 @@ namespace OTProgramTool {
             // whole.
             for (int j = 0; j < dataGridViewPartList.RowCount - 1; j++) {
 
+                Has_Selected |= dataGridViewPartList.Rows[j].Selected;
                 if (dataGridViewPartList.Rows[j].Selected == false)
                     if (dataGridViewPartList.Rows[j].Cells[0].Selected || dataGridViewPartList.Rows[j].Cells[1].Selected) {
                         dataGridViewPartList.Rows[j].Selected = true;

@@ -100,6 +100,67 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void NTCChart_ResistanceModeCurveRunsBetweenTheLEDSensorKnees()
+        {
+            MainForm main = NewMainForm();
+            main.OTSelected.HasNTCDerating = true;
+            main.OTSelected.NTCDerateMinR = 1;
+            main.OTSelected.NTCDerateMaxR = 20;
+            main.OTSelected.NTCDeratePullupR = 10;
+            main.Profile.InternalNTCDerateEnabled = false;
+            main.Profile.LEDDerateStartR = 7;
+            main.Profile.LEDDerateEndR = 4;
+            main.Profile.LEDDerateMinLevel = 50;
+            using (FormNTC_Chart form = new FormNTC_Chart(main))
+            {
+                double[][] points = Points(form);
+                Assert.Equal(new double[] { 20, 100 }, points[0]);
+                Assert.Equal(new double[] { 1, 50 }, points[points.Length - 1]);
+                // 5.5 kΩ: ratio 5.5/15.5 lies 45% of the way from 7/17 to 4/14.
+                Assert.Equal(77.42, points.Single(p => p[0] == 5.5)[1], 2);
+            }
+        }
+
+        /// <summary>
+        /// The AstroDIM dialog for a new profile, as MainForm opens it.
+        /// </summary>
+        FormAstroDimConfig NewAstroDimConfig()
+        {
+            return new FormAstroDimConfig(NewMainForm().Profile, false, false, 10);
+        }
+
+        [Fact]
+        public void AstroDimConfig_StartBelowTheLocationsSwitchOnIsRaisedToIt()
+        {
+            using (FormAstroDimConfig form = NewAstroDimConfig())
+            {
+                DateTimePicker start = Find<DateTimePicker>(form, "dimStartTime");
+                Find<ComboBox>(form, "comboBoxLocations").SelectedItem = "Chicago, IL";
+                // Chicago's earliest switch-on is 0.682 of a day, 16:22.
+                Assert.Equal("16:22", start.Value.ToString("HH:mm"));
+
+                start.Value = DateTime.Today.AddHours(15);
+                Assert.Equal("16:22", start.Value.ToString("HH:mm"));
+                start.Value = DateTime.Today.AddHours(16.5);
+                Assert.Equal("16:30", start.Value.ToString("HH:mm"));
+            }
+        }
+
+        [Fact]
+        public void AstroDimConfig_SpinningTheHourKeepsTheMinute()
+        {
+            using (FormAstroDimConfig form = NewAstroDimConfig())
+            {
+                DateTimePicker start = Find<DateTimePicker>(form, "dimStartTime");
+                Find<ComboBox>(form, "comboBoxLocations").SelectedItem = "Chicago, IL";
+                // The up-down picker spins one field: the minute, then the hour.
+                start.Value = start.Value.AddMinutes(1);
+                start.Value = start.Value.AddHours(1);
+                Assert.Equal("17:23", start.Value.ToString("HH:mm"));
+            }
+        }
+
+        [Fact]
         public void NAEDtoCI_ShowsThePicture()
         {
             using (FormNAEDtoCI form = new FormNAEDtoCI(NewMainForm()))

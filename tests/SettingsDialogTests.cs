@@ -186,6 +186,31 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void PartList_DeletingWholeRowsAsksFirst()
+        {
+            List<string> boxes = new List<string>();
+            using (PartListEditorForm editor = new PartListEditorForm(fixture.Form))
+            {
+                DataGridView grid = (DataGridView)editor.Controls.Find("dataGridViewPartList", true).Single();
+                Assert.True(MainWindowFixture.ShowModal(editor, () =>
+                {
+                    ((ComboBox)editor.Controls.Find("cbboxOTModels", true).Single()).SelectedIndex = fixture.Form.OTList.Items.FindIndex(m => m.IDValue == 4099);
+                    grid.Rows.Add("PN-700A", "700");
+                    grid.Rows.Add("PN-1050A", "1050");
+                    grid.ClearSelection();
+                    // A click on the row header selects the whole row.
+                    grid.Rows[0].Selected = true;
+                    Timer closer = MainWindowFixture.CloseBoxes(boxes);
+                    ((ToolStripMenuItem)typeof(PartListEditorForm).GetField("deleteRowsToolStripMenuItem", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).PerformClick();
+                    closer.Dispose();
+                    editor.PartListModified = false;
+                    editor.Close();
+                }));
+            }
+            Assert.Single(boxes);
+        }
+
+        [Fact]
         public void About_ShowsTheProgramVersion()
         {
             using (FormAbout form = new FormAbout(fixture.Form, null))
