@@ -7,10 +7,9 @@ namespace OTProgramTool
     class CLE
     {
         /// <summary>
-        /// Static, so every instance shares it and the most recently constructed CLE sets the order
-        /// used by poliFit.
+        /// The polynomial order that poliFit uses for this instance.
         /// </summary>
-        static int Order;
+        int Order;
         int[] CCT_K;
         int[] Curren_mA;
         public CLE(int[] cct_K, int[] curren_mA, int order)

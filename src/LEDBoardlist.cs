@@ -3,6 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
+using System.Globalization;
 
 #pragma warning disable 1591
 
@@ -64,18 +65,17 @@ namespace OTProgramTool
                     // int.Parse throws on a missing attribute (null) as well as on text that is
                     // not an integer.
                     led_board_deetails.naed = int.Parse(reader["Naed"]);
-                    // Double.Parse uses the current culture, so a comma-decimal locale reads
-                    // "0.45" differently or fails.
-                    led_board_deetails.x_ww = Double.Parse(reader["x_ww"]);
-                    led_board_deetails.y_ww = Double.Parse(reader["y_ww"]);
-                    led_board_deetails.Y_ww = Double.Parse(reader["Y_ww"]);
-                    led_board_deetails.I1_ww = Double.Parse(reader["I1_ww"]);
-                    led_board_deetails.I2_ww = Double.Parse(reader["I2_ww"]);
-                    led_board_deetails.x_cw = Double.Parse(reader["x_cw"]);
-                    led_board_deetails.y_cw = Double.Parse(reader["y_cw"]);
-                    led_board_deetails.Y_cw = Double.Parse(reader["Y_cw"]);
-                    led_board_deetails.I1_cw = Double.Parse(reader["I1_cw"]);
-                    led_board_deetails.I2_cw = Double.Parse(reader["I2_cw"]);
+                    // The file writes dot decimals, so they are read with the invariant culture.
+                    led_board_deetails.x_ww = Double.Parse(reader["x_ww"], CultureInfo.InvariantCulture);
+                    led_board_deetails.y_ww = Double.Parse(reader["y_ww"], CultureInfo.InvariantCulture);
+                    led_board_deetails.Y_ww = Double.Parse(reader["Y_ww"], CultureInfo.InvariantCulture);
+                    led_board_deetails.I1_ww = Double.Parse(reader["I1_ww"], CultureInfo.InvariantCulture);
+                    led_board_deetails.I2_ww = Double.Parse(reader["I2_ww"], CultureInfo.InvariantCulture);
+                    led_board_deetails.x_cw = Double.Parse(reader["x_cw"], CultureInfo.InvariantCulture);
+                    led_board_deetails.y_cw = Double.Parse(reader["y_cw"], CultureInfo.InvariantCulture);
+                    led_board_deetails.Y_cw = Double.Parse(reader["Y_cw"], CultureInfo.InvariantCulture);
+                    led_board_deetails.I1_cw = Double.Parse(reader["I1_cw"], CultureInfo.InvariantCulture);
+                    led_board_deetails.I2_cw = Double.Parse(reader["I2_cw"], CultureInfo.InvariantCulture);
                     led_board_deetails.numLedPerColor = int.Parse(reader["numLedPerColor"]);
                     led_board_deetails.numStringsPerColor = int.Parse(reader["numStringsPerColor"]);
                     led_board_deetails.minLedCurrent = int.Parse(reader["minLedCurrent"]);

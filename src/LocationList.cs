@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Windows.Forms;
 using System.Linq;
+using System.Globalization;
 
 #pragma warning disable 1591
 
@@ -171,9 +172,9 @@ namespace OTProgramTool
                         if (current_xml_node == "value")
                             {
                             if (sub_node == "powerOn")
-                                location_details[current_location].add_powerOnList(Double.Parse(reader_detail.Value));
+                                location_details[current_location].add_powerOnList(Double.Parse(reader_detail.Value, CultureInfo.InvariantCulture));
                             else if (sub_node == "powerOff")
-                                location_details[current_location].add_powerOffList(Double.Parse(reader_detail.Value));
+                                location_details[current_location].add_powerOffList(Double.Parse(reader_detail.Value, CultureInfo.InvariantCulture));
                             }
 
                         break;

@@ -4,6 +4,7 @@ using System.Text;
 using System.IO;
 using System.Xml;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using OTProgramTool;
 
@@ -504,10 +505,11 @@ namespace OTProgramTool
             Lumi_Nom_Light_Output = P.Lumi_Nom_Light_Output;
             Lumi_Color_Index = P.Lumi_Color_Index;
             Lumi_Color_Temprature = P.Lumi_Color_Temprature;
+            UseDEXAL = P.UseDEXAL;
 
-            // Dimming stays on only if P had it on and 0-10V, AstroDIM or a DALI default type is
-            // selected. Sensor dimming alone does not keep it on.
-            DimmingEnabled = (Use0_10VDimming || UseAstroDIM || (DALIdefaultType>-1)) && P.DimmingEnabled;
+            // Dimming stays on only if P had it on and 0-10V, AstroDIM, sensor dimming or a DALI
+            // default type is selected.
+            DimmingEnabled = (Use0_10VDimming || UseAstroDIM || UseSensorDIM || (DALIdefaultType>-1)) && P.DimmingEnabled;
 
             VauxSelection = P.VauxSelection;
             VauxEnable = P.VauxEnable;
@@ -814,10 +816,9 @@ namespace OTProgramTool
                     xw.WriteElementString(NodeName_SetVoltageCh2, SetVoltageCh2.ToString());
 
                     xw.WriteElementString(NodeName_EnableDimming, (DimmingEnabled) ? "1" : "0");
-                    // Doubles are written with the current culture. A profile saved where the
-                    // decimal separator is a comma will not read back with
-                    // ReadElementContentAsDouble.
-                    xw.WriteElementString(NodeName_DimmingMinLevel, DimmingMinLevel.ToString());
+                    // Doubles are written with the invariant culture, the dot decimals that
+                    // ReadElementContentAsDouble reads back.
+                    xw.WriteElementString(NodeName_DimmingMinLevel, DimmingMinLevel.ToString(CultureInfo.InvariantCulture));
                     xw.WriteElementString(NodeName_AbsMinCurrentMode, AbsMinCurrentMode.ToString());
                     xw.WriteElementString(NodeName_EnableLEDDerate, (LEDDerateEnabled) ? "1" : "0");
                     // The derating range and level are written only while derating is enabled. A
@@ -825,15 +826,15 @@ namespace OTProgramTool
                     // for these fields.
                     if (LEDDerateEnabled)
                     {
-                        xw.WriteElementString(NodeName_LEDDerateStartR, LEDDerateStartR.ToString());
-                        xw.WriteElementString(NodeName_LEDDerateEndR, LEDDerateEndR.ToString());
+                        xw.WriteElementString(NodeName_LEDDerateStartR, LEDDerateStartR.ToString(CultureInfo.InvariantCulture));
+                        xw.WriteElementString(NodeName_LEDDerateEndR, LEDDerateEndR.ToString(CultureInfo.InvariantCulture));
                         xw.WriteElementString(NodeName_LEDDerateMinLevel, LEDDerateMinLevel.ToString());
                     }
                     xw.WriteElementString(NodeName_EnableInternalNTCDerate, (InternalNTCDerateEnabled) ? "1" : "0");
                     if (InternalNTCDerateEnabled)
                     {
-                        xw.WriteElementString(NodeName_InternalNTCDerateStartT, InternalNTCDerateStartT.ToString());
-                        xw.WriteElementString(NodeName_InternalNTCDerateEndT, InternalNTCDerateEndT.ToString());
+                        xw.WriteElementString(NodeName_InternalNTCDerateStartT, InternalNTCDerateStartT.ToString(CultureInfo.InvariantCulture));
+                        xw.WriteElementString(NodeName_InternalNTCDerateEndT, InternalNTCDerateEndT.ToString(CultureInfo.InvariantCulture));
                         xw.WriteElementString(NodeName_InternalNTCDerateMinLevel, InternalNTCDerateMinLevel.ToString());
                     }
                     xw.WriteElementString(NodeName_UseLEDSET, (UseLEDSET) ? "1" : "0");
@@ -973,6 +974,7 @@ namespace OTProgramTool
                     {
                         xw.WriteElementString(NodeName_UseDEXAL, "1");
                     }
+                    xw.WriteElementString(NodeName_PrintCustomField, PrintCustomField);
                     xw.WriteEndElement();
                 }
                 // The file holds only ciphertext, so anyone reading it must go through the
@@ -1366,9 +1368,8 @@ namespace OTProgramTool
                                     case NodeName_UseDEXAL:
                                         // This element is read as an xsd boolean, so "1" and
                                         // "true" parse and any other text throws. The value is
-                                        // stored in EnableDEXAL, while the save side writes from
-                                        // UseDEXAL.
-                                        EnableDEXAL = xr.ReadElementContentAsBoolean();
+                                        // stored in UseDEXAL, which the save side writes from.
+                                        UseDEXAL = xr.ReadElementContentAsBoolean();
                                         break;
 
                                     case NodeName_UseLumiDIM:

@@ -220,11 +220,13 @@ namespace OTProgramTool
                     returnValue = false;
 
                     // A delete may be pending while another handle is open; waiting makes the next
-                    // load see no file.
-                    if (File.Exists(filename))
+                    // load see no file. The wait is timed, so a deletion that completes before the
+                    // wait starts is seen by the next check.
+                    while (File.Exists(filename))
                     {
-                        watcher.WaitForChanged(WatcherChangeTypes.Deleted);
+                        watcher.WaitForChanged(WatcherChangeTypes.Deleted, 1000);
                     }
+                    watcher.Dispose();
                 }
             }
             return returnValue;

@@ -17,6 +17,7 @@ namespace OTProgramTool
                 if (s.Length == 2) { return false; }
                 int sum = 0; for (int i = 2; i < s.Length; i++)
                 {
+                    if ((sum >> 28) != 0) { return false; }
                     sum = sum << 4;
                     if (s[i] >= 'a' && s[i] <= 'f') { sum += s[i] - 'a' + 10; }
                     else if (s[i] >= 'A' && s[i] <= 'F') { sum += s[i] - 'A' + 10; }
@@ -42,22 +43,23 @@ namespace OTProgramTool
             if (s.StartsWith("0x") || s.StartsWith("0X"))
             {
                 if (s.Length == 2) { return false; }
-                int sum = 0; for (int i = 2; i < s.Length; i++)
+                ulong sum = 0; for (int i = 2; i < s.Length; i++)
                 {
+                    if ((sum >> 60) != 0) { return false; }
                     sum = sum << 4;
-                    if (s[i] >= 'a' && s[i] <= 'f') { sum += s[i] - 'a' + 10; }
-                    else if (s[i] >= 'A' && s[i] <= 'F') { sum += s[i] - 'A' + 10; }
-                    else if (s[i] >= '0' && s[i] <= '9') { sum += s[i] - '0'; }
+                    if (s[i] >= 'a' && s[i] <= 'f') { sum += (ulong)(s[i] - 'a' + 10); }
+                    else if (s[i] >= 'A' && s[i] <= 'F') { sum += (ulong)(s[i] - 'A' + 10); }
+                    else if (s[i] >= '0' && s[i] <= '9') { sum += (ulong)(s[i] - '0'); }
                     else { return false; }
                 }
-                number = (ulong)sum;
+                number = sum;
                 Console.WriteLine(s + " = " + number.ToString());
                 return true;
             }
             else
             {
-                int i;
-                if (Int32.TryParse(s, out i)) { number = (ulong)i; return true; }
+                ulong i;
+                if (UInt64.TryParse(s, out i)) { number = i; return true; }
                 else { return false; }
             }
         }
@@ -150,7 +152,10 @@ namespace OTProgramTool
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 chart.SaveImage(memoryStream, ChartImageFormat.Bmp);
-                Clipboard.SetImage(new Bitmap(memoryStream));
+                Bitmap bitmap = new Bitmap(memoryStream);
+                Clipboard.SetImage(bitmap);
+                // Windows copies the image into the clipboard; Mono keeps this one to answer pastes.
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT) { bitmap.Dispose(); }
             }
         }
 

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Globalization;
+using System.Threading;
 using OTProgramTool;
 using OTProgramTool.Properties;
 using Xunit;
@@ -46,10 +48,16 @@ namespace OTProgramTool.Tests
             OTConfigProfile profile = new OTConfigProfile();
             profile.InitProfile(model);
             profile.SetCurrent = 1050;
-            profile.DimmingMinLevel = 10;
+            profile.DimmingMinLevel = 10.5;
+            profile.UseDEXAL = true;
+            profile.PrintCustomField = "Line 3";
             Settings.Default.save_barcode = true;
             string file = Path.Combine(tmp, "Shop A.otprofile");
-            Assert.True(profile.SaveToXMLFile(file));
+            // Saved where the decimal separator is a comma.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try { Assert.True(profile.SaveToXMLFile(file)); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             Assert.False(File.ReadAllText(file).StartsWith("<"));
             // The barcode lands beside the profile, not in the working folder, and holds its name.
             Assert.False(File.Exists(Path.Combine(Environment.CurrentDirectory, "Shop A.png")));
@@ -62,8 +70,58 @@ namespace OTProgramTool.Tests
             Assert.True(opened.LoadFromXMLFile(file));
             Assert.Equal(4099, opened.OT_ID);
             Assert.Equal(1050, opened.SetCurrent);
-            Assert.Equal(10, opened.DimmingMinLevel);
-            Assert.True(opened.ValidateProfile(model));
+            Assert.Equal(10.5, opened.DimmingMinLevel);
+            // The main window works on a copy of the profile it opened.
+            OTConfigProfile copy = new OTConfigProfile();
+            copy.InitProfile(opened);
+            Assert.True(copy.UseDEXAL);
+            Assert.True(copy.ValidateProfile(model));
+            Assert.Equal("Line 3", Settings.Default.print_custom_label_text);
+        }
+
+        [Fact]
+        public void CopiedSensorDimProfileKeepsItsSensorSettings()
+        {
+            OTModel model = LoadCatalogue().Items.First(m => m.HasSensorDIM && !m.Has0_10VDimming && !m.HasAstroDIM && !m.HasDALI);
+            OTConfigProfile profile = new OTConfigProfile();
+            profile.InitProfile(model);
+            profile.SensorOnDimLevel = 80;
+            OTConfigProfile copy = new OTConfigProfile();
+            copy.InitProfile(profile);
+            string file = Path.Combine(tmp, "sensor.otprofile");
+            Assert.True(copy.SaveToXMLFile(file));
+
+            OTConfigProfile opened = new OTConfigProfile();
+            Assert.True(opened.LoadFromXMLFile(file));
+            Assert.True(opened.DimmingEnabled);
+            Assert.True(opened.UseSensorDIM);
+            Assert.Equal(80, opened.SensorOnDimLevel);
+        }
+
+        [Fact]
+        public void BoardAndLocationListsReadDotDecimalsUnderCommaLocale()
+        {
+            string folder = Environment.CurrentDirectory;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Environment.CurrentDirectory = Bin;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                LEDboardList boards = new LEDboardList();
+                Assert.True(boards.LoadFromXMLFile());
+                Assert.Equal(0.4578, boards.boards_dict["93110"].x_ww);
+                Assert.Equal(58.0, boards.boards_dict["93110"].Y_ww);
+
+                LocationList locations = new LocationList();
+                Assert.True(locations.LoadFromXMLFile());
+                Assert.Equal(0.677, locations.location_details["Boston, MA"].get_power_on_min());
+                Assert.Equal(1.299, locations.location_details["Boston, MA"].get_power_off_max());
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Environment.CurrentDirectory = folder;
+            }
         }
 
         [Fact]
@@ -109,6 +167,17 @@ namespace OTProgramTool.Tests
             for (int i = 0; i < x.Length; i++)
                 Assert.InRange(p[0] + p[1] * x[i] + p[2] * x[i] * x[i] - y[i], -0.02, 0.02);
             Assert.Equal(p.Select(CLE.sd2q14), CLE.sd2q14(p));
+        }
+
+        [Fact]
+        public void NumberTextReadsIntoULongOverTheIntRange()
+        {
+            ulong number = 0;
+            Assert.True(Utility.StringToULong("0xFFFFFFFF", ref number));
+            Assert.Equal(4294967295UL, number);
+            Assert.True(Utility.StringToULong("5000000000", ref number));
+            Assert.Equal(5000000000UL, number);
+            Assert.False(Utility.StringToULong("-1", ref number));
         }
 
         [Fact]
