@@ -26,6 +26,9 @@ namespace OTProgramTool.Tests
         const string DefaultDriver = MainWindowFixture.DefaultDriver;
         const int CurrentAddress = 0x20, SaveAddress = 0x1A;
         const int SIGCONT = 18, SIGSTOP = 19;
+        /// <summary>Where the start-up profile backup keeps the cloud's profiles.</summary>
+        static readonly string Backups = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+            "eldoLED OTProgram Tool", "otprofiles");
 
         static readonly string[] Touched = { "enableLogging", "loggingFolder", "enableCloud", "cloudUrl", "cloudDataUrl",
             "cloudAuthToken", "cloudCompanyID", "enablePrint", "defaultPrinter", "webApi", "print_var1", "print_var2", "print_var2_running" };
@@ -179,6 +182,20 @@ namespace OTProgramTool.Tests
             return text;
         }
 
+        /// <summary>
+        /// Saves a 1200 mA profile of the selected model as the program saves it, into the cloud
+        /// stand-in's folder; returns its path.
+        /// </summary>
+        string SaveCloudProfile()
+        {
+            string file = Path.Combine(Home, "cloud", "profiles", marker + ".otprofile");
+            OTConfigProfile cloudProfile = new OTConfigProfile();
+            cloudProfile.InitProfile(form.OTSelected);
+            cloudProfile.SetCurrent = 1200;
+            Assert.True(cloudProfile.SaveToXMLFile(file));
+            return file;
+        }
+
         string PostedRecord()
         {
             return TakeFile(Path.Combine(Home, "cloud", "records"), f => File.ReadAllText(f).Contains("\"company_id\":" + Settings.Default.cloudCompanyID + ","));
@@ -247,12 +264,7 @@ namespace OTProgramTool.Tests
             PointAtStandIns();
             Detect(StringRes.Status_ToolReady, StringRes.Status_DriverReady);
             SelectCurrent(700);
-            // Saved as the program saves it, into the cloud stand-in's folder.
-            string file = Path.Combine(Home, "cloud", "profiles", marker + ".otprofile");
-            OTConfigProfile cloudProfile = new OTConfigProfile();
-            cloudProfile.InitProfile(form.OTSelected);
-            cloudProfile.SetCurrent = 1200;
-            Assert.True(cloudProfile.SaveToXMLFile(file));
+            string file = SaveCloudProfile();
             try
             {
                 form.LoadProfile(marker + ".otprofile");
@@ -270,13 +282,8 @@ namespace OTProgramTool.Tests
         public void ProfileBackupFetchesAProfileItCouldNotDownloadBefore()
         {
             PointAtStandIns();
-            string file = Path.Combine(Home, "cloud", "profiles", marker + ".otprofile");
-            string backup = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                "eldoLED OTProgram Tool", "otprofiles", marker + ".otprofile");
-            OTConfigProfile cloudProfile = new OTConfigProfile();
-            cloudProfile.InitProfile(form.OTSelected);
-            cloudProfile.SetCurrent = 1200;
-            Assert.True(cloudProfile.SaveToXMLFile(file));
+            string file = SaveCloudProfile();
+            string backup = Path.Combine(Backups, marker + ".otprofile");
             try
             {
                 // With cloud sync off the list still comes, but the profile itself does not.
@@ -296,8 +303,7 @@ namespace OTProgramTool.Tests
         [Fact]
         public void ProfileBackupDisablesEachProfileTheCloudMarksDisabled()
         {
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                "eldoLED OTProgram Tool", "otprofiles");
+            string folder = Backups;
             string[] names = { marker + "a", marker + "b" };
             Directory.CreateDirectory(folder);
             foreach (string name in names)
