@@ -36,7 +36,7 @@ namespace OTProgramTool
             tboxColor.Text = Profile.Lumi_Color;
             tboxAddInfo.Text = Profile.Lumi_Add_Info;
 
-            // Ranges are the sizes the driver takes the values in (MainForm.6.cs): GTIN 6 bytes,
+            // Ranges are the sizes the driver takes the values in (MainForm.ProgramDriver.cs): GTIN 6 bytes,
             // ID 8, light output 3, year, week and CRI 1 (and the profile's -1 for "not set"), the
             // rest 2. A box out of range keeps the dialog from closing, so every value the profile
             // or the driver can hold passes.

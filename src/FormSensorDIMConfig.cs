@@ -29,7 +29,7 @@ namespace OTProgramTool
             checkBoxOutputOff.Checked = Profile.UseSensorOutputOff;
 
             // The driver takes the levels and fade times as bytes, the hold and switch-off times
-            // as words (MainForm.6.cs).
+            // as words (MainForm.ProgramDriver.cs).
             NumberBox numBoxLevel = new NumberBox
             {
                 Min = 0,
