@@ -13,14 +13,9 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 
-using SysConsole = System.Console;
-using StrRes = OTProgramTool.StringRes;
-using MsgBox = System.Windows.Forms.MessageBox;
-using SysFile = System.IO.File;
-
 namespace OTProgramTool
 {
-     public partial class MainForm : System.Windows.Forms.Form
+    public partial class MainForm : Form
     {
         #region OTProfile Events
         private void Profile_ModifiedStateChanged(object sender, EventArgs e)
@@ -28,10 +23,10 @@ namespace OTProgramTool
             OTConfigProfile p = sender as OTConfigProfile;
             if (p == null)
                 return;
-            string fn = Profile.FileName == null ? $"<{StrRes.Empty}>" : Profile.FileName;
+            string fn = Profile.FileName == null ? $"<{StringRes.Empty}>" : Profile.FileName;
             if (p.Modified)
-                Text = $"{fn}* - {StrRes.MainForm_Title}{minor_version}";
-            else Text = $"{fn} - {StrRes.MainForm_Title}{minor_version}";
+                Text = $"{fn}* - {StringRes.MainForm_Title}{minor_version}";
+            else Text = $"{fn} - {StringRes.MainForm_Title}{minor_version}";
         }
         #endregion
 
@@ -59,7 +54,7 @@ namespace OTProgramTool
         {
 
             bool opened = false;
-            if (SysFile.Exists(Str_ManualFileName)) 
+            if (File.Exists(Str_ManualFileName)) 
             {
                 try
                 {
@@ -74,7 +69,7 @@ namespace OTProgramTool
             }
 
             if (!opened)
-                MsgBox.Show(StrRes.Msg_OpenManualError, StrRes.String_ProgramName,
+                MessageBox.Show(StringRes.Msg_OpenManualError, StringRes.String_ProgramName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             
         }
@@ -105,9 +100,9 @@ namespace OTProgramTool
         private void SetToolTips()
         {
             toolTip.RemoveAll();
-            toolTip.SetToolTip(btnBarcode, StrRes.Tip_BtnBarcode);
-            toolTip.SetToolTip(btnAutoProgram, StrRes.Tip_BtnAutoProgram);
-            toolTip.SetToolTip(btnRead, StrRes.Tip_BtnRead);
+            toolTip.SetToolTip(btnBarcode, StringRes.Tip_BtnBarcode);
+            toolTip.SetToolTip(btnAutoProgram, StringRes.Tip_BtnAutoProgram);
+            toolTip.SetToolTip(btnRead, StringRes.Tip_BtnRead);
             var version = Assembly.GetExecutingAssembly().GetName().Version;
             statusLabelVersion.Text = string.Format(StringRes.Version + " {0}", version.ToString());
         }
@@ -128,7 +123,7 @@ namespace OTProgramTool
         }
         public void UpdateDriverFirmwareVersion()
         {
-            SysConsole.WriteLine("UpdateDriverFirmwareVersion");
+            Console.WriteLine("UpdateDriverFirmwareVersion");
             OTSelected.FirmwareVersion = 0;
             byte part1,part2,part3;
             // FirmwareVersion stays 0 if the first byte cannot be read. Address 2 and 3 are
@@ -653,9 +648,9 @@ namespace OTProgramTool
 
                 if (index < 0 || !newProfile.ValidateProfile(OTList.Items[index]))
                 {
-                    MsgBox.Show(StrRes.Msg_ProfileInvalid, StrRes.String_ProgramName,
+                    MessageBox.Show(StringRes.Msg_ProfileInvalid, StringRes.String_ProgramName,
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    SysConsole.WriteLine("OT_Index < 0");
+                    Console.WriteLine("OT_Index < 0");
                     return;
                 }
                 
@@ -667,7 +662,7 @@ namespace OTProgramTool
                     Console.WriteLine("newProfile.OT_ID != OTSelected.IDValue and AutoProgram:{0}",IsAutoProgramming);
                     if (OTConnected && !ProductionMode&& !IsAutoProgramming)
                     {
-                        MsgBox.Show(StrRes.Msg_ProfileNoMatch, StrRes.String_ProgramName,
+                        MessageBox.Show(StringRes.Msg_ProfileNoMatch, StringRes.String_ProgramName,
                             MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
@@ -716,7 +711,7 @@ namespace OTProgramTool
                 }
             }
             else
-                MsgBox.Show(StrRes.Msg_ProfileInvalid, StrRes.String_ProgramName,
+                MessageBox.Show(StringRes.Msg_ProfileInvalid, StringRes.String_ProgramName,
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             
         }
@@ -794,14 +789,14 @@ namespace OTProgramTool
             {
                 crc_value += x.ToString("x2").ToLower();
             }
-            SysConsole.WriteLine("CRC-32 is {0}", crc_value);
+            Console.WriteLine("CRC-32 is {0}", crc_value);
             var serial = OTProgramTool.utils.DataCode.GetDateCode(this, OTSelected.DateCodeAddress);
-            SysConsole.WriteLine("serial: " + serial);
+            Console.WriteLine("serial: " + serial);
 
             byte ch_test;
 
             comPort.GetByte(134, out ch_test);
-            SysConsole.WriteLine((int)ch_test);
+            Console.WriteLine((int)ch_test);
             
             
         }
