@@ -78,16 +78,16 @@ namespace OTProgramTool
         {
             if (Properties.Settings.Default.cloudAuthToken == "" || !Properties.Settings.Default.enableCloud)
                 return;
-            // Waits before querying the cloud. A status code of 0 selects image 0, any other code
-            // selects image 2.
+            // Waits before querying the cloud. A status code of 0 shows the red LED, any other code
+            // the green one.
             Thread.Sleep(5000);
             RestCommunicator rest = new RestCommunicator();
             int status_code = rest.get_company_id(Properties.Settings.Default.cloudAuthToken);
             try
             {
                 if (status_code == 0)
-                    statusLabelCloudStatus.Image = imageListLED.Images[0];
-                else statusLabelCloudStatus.Image = imageListLED.Images[2];
+                    statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Red];
+                else statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Green];
             }
             catch (Exception e) { Console.WriteLine(e); }
 
@@ -673,7 +673,7 @@ namespace OTProgramTool
                         // For ID 0x1002 with firmware minor version 4 or higher, the matching
                         // entry is the one right after the index found by ID, so the index is
                         // moved up by one.
-                        if (newProfile.OT_ID == 0x1002 && newProfile.FirmMinorVersion >= 4)
+                        if (newProfile.OT_ID == OTList.ItemIDs.LEDset_4000K_DALI && newProfile.FirmMinorVersion >= 4)
                         {
                             index += 1;
                         }
@@ -749,8 +749,8 @@ namespace OTProgramTool
                 f.ShowDialog();
                 bool cloudStatus = f.get_cloud_status();
                 if (!cloudStatus || !Properties.Settings.Default.enableCloud)
-                    statusLabelCloudStatus.Image = imageListLED.Images[0];
-                else statusLabelCloudStatus.Image = imageListLED.Images[2];
+                    statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Red];
+                else statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Green];
             }
 
         }

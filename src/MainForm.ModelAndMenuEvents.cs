@@ -274,7 +274,7 @@ namespace OTProgramTool
                 }
 
                 //Exceptionally FW version number less than current for derating on models lower than v2.0
-                if ((OTSelected.IDValue == 4098) && (cbboxOTModels.Text.Contains("v2.0")))
+                if ((OTSelected.IDValue == OTList.ItemIDs.LEDset_4000K_DALI) && (cbboxOTModels.Text.Contains("v2.0")))
                 {
                     // The minor firmware version is set on both the model and the profile before
                     // InitProfile, so the profile starts with the same value. Only model 4098
@@ -855,7 +855,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "en-US";
                     culture = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[0];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.US];
                     Properties.Settings.Default.Language = "en-US";
                     Properties.Settings.Default.Save();
                 }
@@ -863,7 +863,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "es-MX";
                     culture = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[1];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.Mexico];
                     Properties.Settings.Default.Language = "es-MX";
                     Properties.Settings.Default.Save();
 

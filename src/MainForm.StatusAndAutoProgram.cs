@@ -300,7 +300,7 @@ namespace OTProgramTool
 
             SetToolTips();
 
-            lastOTStatus = -3;
+            lastOTStatus = (int)ComPort.OTStatus.Waiting;
 
             labelFlash.Text = StringRes.ThermalProtect_warning;
 
@@ -904,7 +904,7 @@ namespace OTProgramTool
 
                 statusLabelComboxStatus.Text = StringRes.Status_ToolNotDetected;
                 
-                statusLabelComboxStatus.Image = imageListLED.Images[0];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Red];
 
             }
 
@@ -913,7 +913,7 @@ namespace OTProgramTool
 
                 statusLabelComboxStatus.Text = StringRes.Status_ToolReady;
 
-                statusLabelComboxStatus.Image = imageListLED.Images[2];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Green];
 
             }
 
@@ -922,7 +922,7 @@ namespace OTProgramTool
 
                 statusLabelDriverStatus.Text = String.IsNullOrWhiteSpace(driverMessage) ? StringRes.Status_DriverNotDetected : driverMessage;
 
-                statusLabelDriverStatus.Image = imageListLED.Images[0];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Red];
 
                 formTemp.setConnected(false);
 
@@ -934,7 +934,7 @@ namespace OTProgramTool
 
                 statusLabelDriverStatus.Text = StringRes.Status_DriverReady;
 
-                statusLabelDriverStatus.Image = imageListLED.Images[2];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Green];
 
 
                 // The temperature window is marked connected only for models with all three

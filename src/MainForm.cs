@@ -36,7 +36,7 @@ namespace OTProgramTool
         /// <summary> Database of constant lumen from version 2.0.8</summary>
         public ConstLumenList CLMList = new ConstLumenList();
         RadioButton[] VauxButtons = new RadioButton[4];
-        public int lastOTStatus = -3;
+        public int lastOTStatus = (int)ComPort.OTStatus.Waiting;
         private bool AllowCancelSaveProfile = true;
         public string OTCustomPartFileName = "";
         public Tuple<int, int> LastModelSwitch = new Tuple<int, int>(-1, -1);
@@ -180,8 +180,8 @@ namespace OTProgramTool
             Settings.Load();
             ckboxCustomSetCurrent.Checked = Settings.UseCustomSetCurrent;
 
-            toolStripMenuItemUS.Image = imageListFlags.Images[0];
-            toolStripMenuItemMexico.Image = imageListFlags.Images[1];
+            toolStripMenuItemUS.Image = imageListFlags.Images[(int)Flags.US];
+            toolStripMenuItemMexico.Image = imageListFlags.Images[(int)Flags.Mexico];
             if (Settings.Language == "")
             {
                 if (System.Threading.Thread.CurrentThread.CurrentCulture.Name.StartsWith("es-"))
@@ -797,8 +797,8 @@ namespace OTProgramTool
             int OTCode = otEventType.Item1;
 
             if (
-                OTCode != -2  // No drive Detected
-                && OTCode != -3  // No COM Port Open
+                OTCode != (int)ComPort.OTStatus.ComboxNotFound  // No Combox found
+                && OTCode != (int)ComPort.OTStatus.Waiting  // No status yet
                 && IsAutoProgramming  // Programming Already Started
                 && autoProgState != AutoProgState.InProgress)       // Programming Already in progress
             {
