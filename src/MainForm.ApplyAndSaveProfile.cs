@@ -276,7 +276,7 @@ namespace OTProgramTool
             {
                 // When the TW enable bit is 1, the architectural features group is hidden
                 // entirely.
-                if ((int)OTSelected.EnableBitTW != 1) {
+                if (OTSelected.EnableBitTW != 1) {
 
                     if (OTSelected.HasSoftStart > -1 || OTSelected.HasDimToOff > -1)
                     {
@@ -371,7 +371,7 @@ namespace OTProgramTool
                 else
                 {
                     rbtnUseDALI.Checked = true;
-                    EnableDEXAL.Checked = (Profile.DALIdefaultPower == 1) ? true : false;
+                    EnableDEXAL.Checked = Profile.DALIdefaultPower == 1;
                 }
 
                 // Types other than 0 or 1 leave both radio buttons as they were.
@@ -554,10 +554,10 @@ namespace OTProgramTool
             checkBoxLumi.Checked = Profile.UseLumiDIM;
             // This is reassigned after the dimming-mode block, so the file value wins even if the
             // Astro/Sensor branch cleared it.
-            EnableDEXAL.Checked = (Profile.DALIdefaultPower == 1) ? true : false;
+            EnableDEXAL.Checked = Profile.DALIdefaultPower == 1;
 
             // Constant lumen is shown only when the TW enable bit is negative.
-            if (OTSelected.HasConstLumen && (int)OTSelected.EnableBitTW < 0)
+            if (OTSelected.HasConstLumen && OTSelected.EnableBitTW < 0)
             {
                 // For example, a set current of 700 gives "100% = 700mA".
                 labelConstLumen100Per.Text = "100% = " + Profile.SetCurrent.ToString() + "mA";
@@ -572,23 +572,23 @@ namespace OTProgramTool
             {
                 // A stored selection past the device's voltage list falls back to the first Vaux
                 // button.
-                if ((int)Profile.VauxSelection < OTSelected.VauxVoltages.Length)
+                if (Profile.VauxSelection < OTSelected.VauxVoltages.Length)
                 {
-                    VauxButtons[(int)Profile.VauxSelection].Checked = true;
+                    VauxButtons[Profile.VauxSelection].Checked = true;
                 }
                 else
                     VauxButtons[0].Checked = true;
 
                 // A value of -1 means Vaux is always on. The box is checked and locked.
-                if ((int)OTSelected.VauxEnable == -1)
+                if (OTSelected.VauxEnable == -1)
                 {
                     checkBox_enable_vaux.Enabled = false;
                     checkBox_enable_vaux.Checked = true;
                 }
-                else if ((int)OTSelected.VauxEnable == 0 || (int)OTSelected.VauxEnable == 1)
+                else if (OTSelected.VauxEnable == 0 || OTSelected.VauxEnable == 1)
                 {
                     checkBox_enable_vaux.Enabled = true;
-                    checkBox_enable_vaux.Checked = (Profile.VauxEnable == 0) ? false : true;
+                    checkBox_enable_vaux.Checked = Profile.VauxEnable != 0;
                 }
             }
 
@@ -610,7 +610,7 @@ namespace OTProgramTool
                 // non-negative; otherwise "---" is shown.
                 int runtime_in_hr = 0;
                 // for PROM projects
-                if ((int)OTSelected.RunTimeAddressHr == -1)
+                if (OTSelected.RunTimeAddressHr == -1)
                     runtime_in_hr = Profile.RunTimekHours * 1000 + Profile.RunTimeMinutes / 60;
                 // for FLASH project
                 else

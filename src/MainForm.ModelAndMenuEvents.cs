@@ -200,7 +200,7 @@ namespace OTProgramTool
                 {
                     ckboxEnableDimming.Checked = true;
                     rbtnUseDALI.Checked = true;
-                    EnableDEXAL.Checked = OTSelected.DALIdefaultPower == 1 ? true : false;
+                    EnableDEXAL.Checked = OTSelected.DALIdefaultPower == 1;
                     if (OTSelected.DALIdefaultType == 0)
                     {
                         radioDaliLog.Checked = true;

@@ -224,7 +224,7 @@ namespace OTProgramTool
                 // smaller of Y_ww and Y_cw. For example, 3000 lm, 24 LEDs, 2 boards and lower_Y 40
                 // give 3000 / 43.2 / 40 ≈ 1.736. Using the lower Y lets the dimmer channel still
                 // reach the target.
-                double fc_ww = 0.0, lumens_ww_cw = 0.0;
+                double fc_ww = 0.0;
                 // The total string count covers both boards and colours per board. For example, 2
                 // boards × 3 strings per colour = 6.
                 int num_strings_total = this.Profile.TWnumBoards * this.selected_board.numStringsPerColor;
@@ -823,7 +823,7 @@ namespace OTProgramTool
                     // profile's own minimum whenever one_percent_drivers ≥ 0.
                     if (one_percent_drivers > -1)
                     {
-                        Int32 one_percent_driver_dimming_level = (Int32)one_percent_drivers * 100 / Profile.SetCurrent;
+                        Int32 one_percent_driver_dimming_level = one_percent_drivers * 100 / Profile.SetCurrent;
                         dimming_min_level = one_percent_driver_dimming_level > OTSelected.MinDimmingLevel ? one_percent_driver_dimming_level : OTSelected.MinDimmingLevel;
                     }
                     if (!comPort.WriteByte(OTSelected.MinDimmingPercentAddress,

@@ -91,7 +91,7 @@ namespace OTProgramTool
                 }
                 if ((OTSelected.EnableBitLumi > -1) && (OTSelected.EnableBitLumi < 8))
                 {
-                    tmp_profile.UseLumiDIM = ((value & (1 << OTSelected.EnableBitLumi)) != 0) ? true:false;
+                    tmp_profile.UseLumiDIM = ((value & (1 << OTSelected.EnableBitLumi)) != 0);
                 }
                 if ((OTSelected.EnableBitTW > -1) && (OTSelected.EnableBitTW < 8))
                 {
@@ -527,10 +527,10 @@ namespace OTProgramTool
                 // The option word's bit positions come from the driver definition, not from the
                 // enable bytes.
                 int tmp_int = 1 << OTSelected.SensorDIMOptionBit_ReversePolarity;
-                tmp_profile.UseSensorReversePolarity = ((value_word & tmp_int) > 0) ? (true) : (false);
+                tmp_profile.UseSensorReversePolarity = ((value_word & tmp_int) > 0);
                 Console.WriteLine("SensorReversePolarity: " + tmp_profile.UseSensorReversePolarity.ToString());
                 tmp_int = 1 << OTSelected.SensorDIMOptionBit_OutputOff;
-                tmp_profile.UseSensorOutputOff = ((value_word & tmp_int) > 0) ? (true) : (false);
+                tmp_profile.UseSensorOutputOff = ((value_word & tmp_int) > 0);
                 Console.WriteLine("SensorOutputOff: " + tmp_profile.UseSensorOutputOff.ToString());
 
                 if (!comPort.GetByte(OTSelected.SensorOnDIMLevelAddress, out value))
@@ -927,7 +927,7 @@ namespace OTProgramTool
 
                 // The internal NTC words are used directly as temperatures. Rounding a whole
                 // number to 1 place leaves it unchanged.
-                tmp_profile.InternalNTCDerateStartT = ((((double)value_word)));
+                tmp_profile.InternalNTCDerateStartT = value_word;
                 tmp_profile.InternalNTCDerateStartT = Math.Round(tmp_profile.InternalNTCDerateStartT, num);
 
                 if (!comPort.GetWord(OTSelected.InternalNTCDerateEndAddress, out value_word))
@@ -936,7 +936,7 @@ namespace OTProgramTool
                     return false;
                 }
 
-                tmp_profile.InternalNTCDerateEndT = ((((double)value_word)));
+                tmp_profile.InternalNTCDerateEndT = value_word;
                 tmp_profile.InternalNTCDerateEndT = Math.Round(tmp_profile.InternalNTCDerateEndT, num);
 
                 if (!comPort.GetWord(OTSelected.InternalNTCDerateMinLevelAddress, out value_word))
@@ -997,14 +997,14 @@ namespace OTProgramTool
 						read_ot_error_reason = "Error Code 11";
 						return false;
 					}
-					tmp_profile.ConstLumenkHours[i] = (int)value;
+					tmp_profile.ConstLumenkHours[i] = value;
 
 					if (!comPort.GetByte((OTSelected.ConstLumenTableAddress+((i*2)+1)*OTSelected.ConstLumenWordSize), out value ))
 					{
 						read_ot_error_reason = "Error Code 12";   
 						return false;
 					}
-					tmp_profile.ConstLumenPercent[i] = (int)value;
+					tmp_profile.ConstLumenPercent[i] = value;
 				}
 			}
             else if (OTSelected.HasConstLumen && !tmp_profile.ConstLumenEnabled)

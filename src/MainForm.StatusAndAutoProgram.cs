@@ -785,7 +785,7 @@ namespace OTProgramTool
 
                             AllowCancelSaveProfile = false;
 
-                            if (IDValue == (int)OTList.ItemIDs.LEDset_4000K_DALI)
+                            if (IDValue == OTList.ItemIDs.LEDset_4000K_DALI)
 
                             {
 
@@ -796,7 +796,7 @@ namespace OTProgramTool
 
                                 {
 
-                                    if (tu.Item1 == ((int)OTList.ItemIDs.LEDset_4000K_DALI) && tu.Item2 >= 4)
+                                    if (tu.Item1 == OTList.ItemIDs.LEDset_4000K_DALI && tu.Item2 >= 4)
 
                                     {
 
@@ -939,7 +939,7 @@ namespace OTProgramTool
 
                 // The temperature window is marked connected only for models with all three
                 // temperature log addresses, or for the listed GROW models.
-                if (OTSelected.TempAddressLog1 != -1 && OTSelected.TempAddressLog2 != -1 && OTSelected.TempAddressLog3 != -1 || (OTSelected.IDValue == (int)OTList.ItemIDs.LEDset_4000K_GROW || OTSelected.IDValue == (int)OTList.ItemIDs.LEDset_3000K_GROW || OTSelected.IDValue == (int)OTList.ItemIDs.EXCEED3_4000K_GROW || OTSelected.IDValue == (int)OTList.ItemIDs.EXCEED_B11_GROW))
+                if (OTSelected.TempAddressLog1 != -1 && OTSelected.TempAddressLog2 != -1 && OTSelected.TempAddressLog3 != -1 || (OTSelected.IDValue == OTList.ItemIDs.LEDset_4000K_GROW || OTSelected.IDValue == OTList.ItemIDs.LEDset_3000K_GROW || OTSelected.IDValue == OTList.ItemIDs.EXCEED3_4000K_GROW || OTSelected.IDValue == OTList.ItemIDs.EXCEED_B11_GROW))
                 {
 
                     formTemp.setConnected(true);
