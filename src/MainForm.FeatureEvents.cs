@@ -135,7 +135,7 @@ namespace OTProgramTool
                 OTSelected.DriverFirmwareVersion = part1.ToString();
             }
             part2 = 0; part3 = 0;
-            string some_str = "";
+            string version_text = "";
             if(OTSelected.FirmwareVersionAddress2 != -1)
             {
                 comPort.GetByte(OTSelected.FirmwareVersionAddress2, out part2);
@@ -147,13 +147,13 @@ namespace OTProgramTool
 
             if (part2 != 0 || part3 != 0){
                 if(OTSelected.FirmwareVersionAddress2 != -1){
-                    some_str = part1.ToString()+" - "+part2.ToString();
-                    OTSelected.DriverFirmwareVersion = some_str;
+                    version_text = part1.ToString()+" - "+part2.ToString();
+                    OTSelected.DriverFirmwareVersion = version_text;
                 }
                     
                 if (OTSelected.FirmwareVersionAddress3 != -1){
-                    some_str = some_str+" - "+part3.ToString();
-                    OTSelected.DriverFirmwareVersion = some_str;
+                    version_text = version_text+" - "+part3.ToString();
+                    OTSelected.DriverFirmwareVersion = version_text;
                 }
                     
             }

@@ -662,8 +662,8 @@ namespace OTProgramTool
 
             if (Properties.Settings.Default.POInterruptionMode)
             {
-                Form_PO NO_Input = new Form_PO();
-                NO_Input.ShowDialog();
+                Form_PO po_form = new Form_PO();
+                po_form.ShowDialog();
 
                 Console.WriteLine(Properties.Settings.Default.POInfo);
                 Console.WriteLine(Properties.Settings.Default.FixtureInfo);

@@ -444,14 +444,14 @@ namespace OTProgramTool
                 one_percent_drivers = OTSelected.AbsMinCurrentTrue1;
             }
 
-            // AX maps IDValue 25 and 40 to an ExpandoObject whose member data is the last date
-            // code (first four characters) built without the 1% mode.
-            Dictionary<int, dynamic> AX = new Dictionary<int, dynamic>();
-            AX[25] = new System.Dynamic.ExpandoObject();
-            AX[40] = new System.Dynamic.ExpandoObject();
+            // last_code_without_one_percent maps IDValue 25 and 40 to an ExpandoObject whose
+            // member data is the last date code (first four characters) built without the 1% mode.
+            Dictionary<int, dynamic> last_code_without_one_percent = new Dictionary<int, dynamic>();
+            last_code_without_one_percent[25] = new System.Dynamic.ExpandoObject();
+            last_code_without_one_percent[40] = new System.Dynamic.ExpandoObject();
 
-            AX[25].data = 1626;
-            AX[40].data = 1608;
+            last_code_without_one_percent[25].data = 1626;
+            last_code_without_one_percent[40].data = 1608;
             bool one_percent_mode = true;
             // The warning condition is true when the requested minimum dimming current (min % ×
             // set current) is below the model's absolute minimum. For example, 1% of 300 = 3 < 4.
@@ -464,7 +464,7 @@ namespace OTProgramTool
                     // Substring throws when dateCode is shorter than 4 characters. Convert throws
                     // when the text is not numeric. Both are caught, so one_percent_mode stays
                     // true.
-                    if (Convert.ToInt32(dateCode.Substring(0, 4)) <= AX[OTSelected.IDValue].data)
+                    if (Convert.ToInt32(dateCode.Substring(0, 4)) <= last_code_without_one_percent[OTSelected.IDValue].data)
                     {
                         one_percent_mode = false;
                     }

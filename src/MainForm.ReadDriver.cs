@@ -41,8 +41,8 @@ namespace OTProgramTool
 					return false;
 				}
                 // here - set the enable params
-                String binary_ser_num = Convert.ToString(value, 2).PadLeft(8, '0');
-                System.Console.WriteLine("Address:{0} Value:{1} binary_ser_num:{2}", OTSelected.EnableByte1Address, value, binary_ser_num);
+                String enable_bits = Convert.ToString(value, 2).PadLeft(8, '0');
+                System.Console.WriteLine("Address:{0} Value:{1} binary_ser_num:{2}", OTSelected.EnableByte1Address, value, enable_bits);
                 
                 // Read 0-10V
                 if ((OTSelected.EnableBit0_10VDimming > -1) && (OTSelected.EnableBit0_10VDimming < 8))
@@ -209,8 +209,8 @@ namespace OTProgramTool
                 System.Console.WriteLine("DALI MODE READ: {0}",tmp_profile.DALIdefaultType);
                 System.Console.WriteLine(value & 4);
 
-                String binary_ser_num = Convert.ToString(value, 2).PadLeft(8, '0');
-                System.Console.WriteLine("Address:{0} Value:{1} binary_ser_num:{2}", OTSelected.EnableByte1Address+1, value, binary_ser_num);
+                String enable_bits = Convert.ToString(value, 2).PadLeft(8, '0');
+                System.Console.WriteLine("Address:{0} Value:{1} binary_ser_num:{2}", OTSelected.EnableByte1Address+1, value, enable_bits);
                 
                 // This is recomputed after the second byte, because 0-10V or AstroDIM may only be
                 // mapped there.
@@ -785,7 +785,7 @@ namespace OTProgramTool
                 // is a separate if, but it cannot also match 0, 2 or 3.
                 if (OTSelected.NTCDeratingBehavior == 1) // NTCDeratingBehavior 1
                 {
-                    int num = 1;
+                    int decimals = 1;
                     if (!comPort.GetWord(OTSelected.NTCDerateStartAddress, out value_word))
                     {
                         read_ot_error_reason = "Error Code 6.1";
@@ -795,7 +795,7 @@ namespace OTProgramTool
                     // Fixed formula for behaviour 1. For example, a word of 3277 gives 33683.7 /
                     // 1000, which rounds to 33.7.
                     tmp_profile.LEDDerateStartR = ((33683.7 / (value_word - 2277)));
-                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, num);
+                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, decimals);
 
                     if (!comPort.GetWord(OTSelected.NTCDerateEndAddress, out value_word))
 				    {
@@ -804,7 +804,7 @@ namespace OTProgramTool
 				    }
 
 				    tmp_profile.LEDDerateEndR = ((33683.7 / (value_word - 2277)));
-				    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, num);
+				    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, decimals);
 
 				    if (!comPort.GetWord(OTSelected.NTCDerateMinLevelAddress, out value_word))
 				    {
@@ -817,7 +817,7 @@ namespace OTProgramTool
 		        if (OTSelected.NTCDeratingBehavior == 0)
 		        {
             	    // Detemine the shift needed for NTCDerateStart and NTCDerateEnd:
-				    int num = 1;
+				    int decimals = 1;
                     if (!comPort.GetWord(OTSelected.NTCDerateStartAddress, out value_word))
                     {
                         read_ot_error_reason = "Error Code 6";
@@ -831,7 +831,7 @@ namespace OTProgramTool
 				    // 512 × pullup / 511. A reading of 1023 divides by zero, which gives infinity
 				    // in double arithmetic.
 				    tmp_profile.LEDDerateStartR = ((((double)value_word) * OTSelected.NTCDeratePullupR) / (1023 - value_word));
-                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, num);
+                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, decimals);
 
 				    if (!comPort.GetWord(OTSelected.NTCDerateEndAddress, out value_word))
 				    {
@@ -841,7 +841,7 @@ namespace OTProgramTool
 				    value_word = value_word >> 6;
 				
 				    tmp_profile.LEDDerateEndR = ((((double)value_word) * OTSelected.NTCDeratePullupR) / (1023 - value_word));
-				    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, num);
+				    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, decimals);
 
 				    if (!comPort.GetWord(OTSelected.NTCDerateMinLevelAddress, out value_word))
 				    {
@@ -854,7 +854,7 @@ namespace OTProgramTool
                 }
                 else if (OTSelected.NTCDeratingBehavior == 2)
                 {
-                    int num = 1;
+                    int decimals = 1;
                     if (!comPort.GetWord(OTSelected.NTCDerateStartAddress, out value_word))
                     {
                         read_ot_error_reason = "Error Code 6.2";
@@ -864,7 +864,7 @@ namespace OTProgramTool
                     // 16-bit full scale of 65535. For example, 32767 gives almost exactly the
                     // pullup value.
                     tmp_profile.LEDDerateStartR = (((double)value_word) * OTSelected.NTCDeratePullupR) / (65535 - value_word);
-                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, num);
+                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, decimals);
 
                     if (!comPort.GetWord(OTSelected.NTCDerateEndAddress, out value_word))
                     {
@@ -873,7 +873,7 @@ namespace OTProgramTool
                     }
 
                     tmp_profile.LEDDerateEndR = (((double)value_word) * OTSelected.NTCDeratePullupR) / (65535 - value_word);
-                    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, num);
+                    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, decimals);
 
                     if (!comPort.GetWord(OTSelected.NTCDerateMinLevelAddress, out value_word))
                     {
@@ -885,7 +885,7 @@ namespace OTProgramTool
                 }
                 else if (OTSelected.NTCDeratingBehavior == 3)
                 {
-                    int num = 1;
+                    int decimals = 1;
                     if (!comPort.GetWord(OTSelected.NTCDerateStartAddress, out value_word))
                     {
                         read_ot_error_reason = "Error Code 6.2";
@@ -895,7 +895,7 @@ namespace OTProgramTool
                     // Same divider shape, but with a 96991.8 denominator in place of the ADC full
                     // scale.
                     tmp_profile.LEDDerateStartR = (((double)value_word) * OTSelected.NTCDeratePullupR) / (96991.8 - value_word);
-                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, num);
+                    tmp_profile.LEDDerateStartR = Math.Round(tmp_profile.LEDDerateStartR, decimals);
 
                     if (!comPort.GetWord(OTSelected.NTCDerateEndAddress, out value_word))
                     {
@@ -904,7 +904,7 @@ namespace OTProgramTool
                     }
 
                     tmp_profile.LEDDerateEndR = (((double)value_word) * OTSelected.NTCDeratePullupR) / (96991.8 - value_word);
-                    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, num);
+                    tmp_profile.LEDDerateEndR = Math.Round(tmp_profile.LEDDerateEndR, decimals);
 
                     if (!comPort.GetWord(OTSelected.NTCDerateMinLevelAddress, out value_word))
                     {
@@ -918,7 +918,7 @@ namespace OTProgramTool
 
             if (OTSelected.HasInternalNTCDerating && tmp_profile.InternalNTCDerateEnabled)
             {
-                int num = 1;
+                int decimals = 1;
                 if (!comPort.GetWord(OTSelected.InternalNTCDerateStartAddress, out value_word))
                 {
                     read_ot_error_reason = "Error Code 6.2";
@@ -928,7 +928,7 @@ namespace OTProgramTool
                 // The internal NTC words are used directly as temperatures. Rounding a whole
                 // number to 1 place leaves it unchanged.
                 tmp_profile.InternalNTCDerateStartT = value_word;
-                tmp_profile.InternalNTCDerateStartT = Math.Round(tmp_profile.InternalNTCDerateStartT, num);
+                tmp_profile.InternalNTCDerateStartT = Math.Round(tmp_profile.InternalNTCDerateStartT, decimals);
 
                 if (!comPort.GetWord(OTSelected.InternalNTCDerateEndAddress, out value_word))
                 {
@@ -937,7 +937,7 @@ namespace OTProgramTool
                 }
 
                 tmp_profile.InternalNTCDerateEndT = value_word;
-                tmp_profile.InternalNTCDerateEndT = Math.Round(tmp_profile.InternalNTCDerateEndT, num);
+                tmp_profile.InternalNTCDerateEndT = Math.Round(tmp_profile.InternalNTCDerateEndT, decimals);
 
                 if (!comPort.GetWord(OTSelected.InternalNTCDerateMinLevelAddress, out value_word))
                 {

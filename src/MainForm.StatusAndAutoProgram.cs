@@ -643,17 +643,17 @@ namespace OTProgramTool
         
 
         /// <summary>
-        /// tu holds (driver ID or negative ComPort.OTStatus, firmware minor version). A repeated
+        /// otStatus holds (driver ID or negative ComPort.OTStatus, firmware minor version). A repeated
         /// status skips the full update and only refreshes the waiting text, any upgrade swap and
         /// the NAED label.
         /// </summary>
-        private void UpdateMainFormStatus(Tuple<int, int> tu, bool UpdateMessageOnly = false)
+        private void UpdateMainFormStatus(Tuple<int, int> otStatus, bool UpdateMessageOnly = false)
 
         {
 
             // Check if Item_ID Connected to Tool
-            int IDValue = tu.Item1;
-            int FWVersion = tu.Item2;
+            int IDValue = otStatus.Item1;
+            int FWVersion = otStatus.Item2;
 
             bool switched = false;
 
@@ -796,7 +796,7 @@ namespace OTProgramTool
 
                                 {
 
-                                    if (tu.Item1 == OTList.ItemIDs.LEDset_4000K_DALI && tu.Item2 >= 4)
+                                    if (otStatus.Item1 == OTList.ItemIDs.LEDset_4000K_DALI && otStatus.Item2 >= 4)
 
                                     {
 

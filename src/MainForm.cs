@@ -119,9 +119,9 @@ namespace OTProgramTool
             Properties.Settings.Default.cloudEnv = "prd";
             if (Properties.Settings.Default.cloudEnv == "dev")
             {
-                using (FormBeta ntc_form = new FormBeta())
+                using (FormBeta beta_form = new FormBeta())
                 {
-                    ntc_form.ShowDialog();
+                    beta_form.ShowDialog();
                 }
             }
 
@@ -512,7 +512,7 @@ namespace OTProgramTool
             CLMList.Items.Add(new ConstLumen(0, 100));
             CLMList.FillDataGrid(dataGridViewConstLumen);
 
-            #region fiil initial data
+            #region fill initial data
             try
             { DefaultUserFolderName = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal); }
             catch (Exception)
