@@ -1,15 +1,4 @@
-using System;
-using System.CodeDom.Compiler;
-using Microsoft.Win32;
-using System.Drawing.Drawing2D;
-using System.Drawing.Printing;
-using System.Security.Cryptography;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
-using MathNet.Numerics.LinearAlgebra.Double;
-using Newtonsoft.Json.Linq;
-using System.Collections.Concurrent;
-using Newtonsoft.Json;
 
 namespace OTProgramTool
 {

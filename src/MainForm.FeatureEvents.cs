@@ -9,8 +9,6 @@ using System.Reflection;
 using System.Threading;
 using OTProgramTool.utils;
 using OTProgramTool.Properties;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 
 namespace OTProgramTool

@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using System.IO.Ports;
-using MathNet.Numerics.LinearAlgebra;
 using System.Globalization;
 using System.Threading;
 using OTProgramTool.utils;
-using System.Drawing.Printing;
 using System.Drawing;
-using BarcodeLib;
 
 namespace OTProgramTool
 {

@@ -1,20 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Globalization;
-using System.IO.Ports;
-using System.Configuration;
-using System.Drawing.Printing;
-using Newtonsoft.Json;
-using System.Windows.Forms.DataVisualization.Charting;
-
-using BarcodeLib;
 
 using OTProgramTool.utils;
-using System.Runtime.CompilerServices;
-using Microsoft.CSharp.RuntimeBinder;
 
 namespace OTProgramTool
 {

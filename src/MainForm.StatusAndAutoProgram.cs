@@ -9,14 +9,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-using System.IO.Ports;
-
-
 using System.Diagnostics;
-
-
-
-using System.Xml.Serialization;
 
 
 
@@ -25,18 +18,6 @@ using System.Threading;
 
 
 using System.Windows.Forms.DataVisualization.Charting;
-
-using System.Security.Cryptography;
-
-using System.Security;
-
-
-
-using System.Runtime.InteropServices.ComTypes;
-
-using System.Net.NetworkInformation;
-
-using System.Security.Policy;
 
 
 using OTProgramTool.beans;

@@ -1,12 +1,7 @@
 using System;
 using System.Linq;
-using System.IO.Ports;
 using System.Drawing;
 using System.Windows.Forms;
-using System.Drawing.Drawing2D;
-
-
-using MathNet.Numerics;
 
 namespace OTProgramTool
 {

@@ -1,11 +1,7 @@
 using System;
 using System.IO;
 using System.Drawing;
-using System.Xml.Serialization;
 using System.Windows.Forms;
-using System.IO.Ports;
-using System.Drawing.Printing;
-using System.Media;
 using System.Collections.Generic;
 
 namespace OTProgramTool {

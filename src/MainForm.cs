@@ -1,7 +1,3 @@
-using BarcodeLib;
-using MathNet.Numerics.Integration;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using OTProgramTool.beans;
 using OTProgramTool.utils;
 using System;
@@ -11,11 +7,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using System.Xml.Serialization;
 
 namespace OTProgramTool
 {
