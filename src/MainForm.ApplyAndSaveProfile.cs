@@ -533,8 +533,8 @@ namespace OTProgramTool
                 rbtnUseInternalValues.PerformClick();
                 numboxNTCMinLevel.Min = OTSelected.InternalNTCTopMinOutputLevel;
                 numboxNTCMinLevel.Max = OTSelected.InternalNTCTopMaxOutputLevel;
-                tboxNTCResistanceStart.Text = Profile.InternalNTCDerateStartT.ToString();
-                tboxNTCResistanceEnd.Text = Profile.InternalNTCDerateEndT.ToString();
+                tboxInternalNTCStartT.Text = Profile.InternalNTCDerateStartT.ToString();
+                tboxInternalNTCEndT.Text = Profile.InternalNTCDerateEndT.ToString();
                 tboxNTCDerateMinLevel.Text = Profile.InternalNTCDerateMinLevel.ToString();
                 // Wake up the 'validated' events
                 InternalNTCDerateTextBox_Validated(null, null);

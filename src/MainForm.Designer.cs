@@ -224,8 +224,8 @@ namespace OTProgramTool
             this.tboxNTCDerateMinLevel = new System.Windows.Forms.TextBox();
             this.label23 = new System.Windows.Forms.Label();
             this.label24 = new System.Windows.Forms.Label();
-            this.tboxNTCResistanceEnd = new System.Windows.Forms.TextBox();
-            this.tboxNTCResistanceStart = new System.Windows.Forms.TextBox();
+            this.tboxInternalNTCEndT = new System.Windows.Forms.TextBox();
+            this.tboxInternalNTCStartT = new System.Windows.Forms.TextBox();
             this.btnViewNTCDeratingCurve = new System.Windows.Forms.Button();
             this.label6 = new System.Windows.Forms.Label();
             this.tboxLEDDerateMinLevel = new System.Windows.Forms.TextBox();
@@ -2774,8 +2774,8 @@ namespace OTProgramTool
             this.panelInternalDerate.Controls.Add(this.tboxNTCDerateMinLevel);
             this.panelInternalDerate.Controls.Add(this.label23);
             this.panelInternalDerate.Controls.Add(this.label24);
-            this.panelInternalDerate.Controls.Add(this.tboxNTCResistanceEnd);
-            this.panelInternalDerate.Controls.Add(this.tboxNTCResistanceStart);
+            this.panelInternalDerate.Controls.Add(this.tboxInternalNTCEndT);
+            this.panelInternalDerate.Controls.Add(this.tboxInternalNTCStartT);
             this.panelInternalDerate.Location = new System.Drawing.Point(320, 21);
             this.panelInternalDerate.Margin = new System.Windows.Forms.Padding(6);
             this.panelInternalDerate.Name = "panelInternalDerate";
@@ -2825,28 +2825,28 @@ namespace OTProgramTool
             this.label24.TabIndex = 16;
             this.label24.Text = "°C";
             // 
-            // tboxNTCResistanceEnd
+            // tboxInternalNTCEndT
             // 
-            this.tboxNTCResistanceEnd.Location = new System.Drawing.Point(50, 65);
-            this.tboxNTCResistanceEnd.Margin = new System.Windows.Forms.Padding(6);
-            this.tboxNTCResistanceEnd.Name = "tboxNTCResistanceEnd";
-            this.tboxNTCResistanceEnd.Size = new System.Drawing.Size(270, 31);
-            this.tboxNTCResistanceEnd.TabIndex = 14;
-            this.tboxNTCResistanceEnd.Text = "30";
-            this.tboxNTCResistanceEnd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tboxNTCResistanceEnd.Validated += new System.EventHandler(this.InternalNTCDerateTextBox_Validated);
+            this.tboxInternalNTCEndT.Location = new System.Drawing.Point(50, 65);
+            this.tboxInternalNTCEndT.Margin = new System.Windows.Forms.Padding(6);
+            this.tboxInternalNTCEndT.Name = "tboxInternalNTCEndT";
+            this.tboxInternalNTCEndT.Size = new System.Drawing.Size(270, 31);
+            this.tboxInternalNTCEndT.TabIndex = 14;
+            this.tboxInternalNTCEndT.Text = "30";
+            this.tboxInternalNTCEndT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tboxInternalNTCEndT.Validated += new System.EventHandler(this.InternalNTCDerateTextBox_Validated);
             // 
-            // tboxNTCResistanceStart
+            // tboxInternalNTCStartT
             // 
-            this.tboxNTCResistanceStart.Location = new System.Drawing.Point(50, 17);
-            this.tboxNTCResistanceStart.Margin = new System.Windows.Forms.Padding(6);
-            this.tboxNTCResistanceStart.Name = "tboxNTCResistanceStart";
-            this.tboxNTCResistanceStart.Size = new System.Drawing.Size(270, 31);
-            this.tboxNTCResistanceStart.TabIndex = 13;
-            this.tboxNTCResistanceStart.Text = "40";
-            this.tboxNTCResistanceStart.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.tboxNTCResistanceStart.TextChanged += new System.EventHandler(this.tboxNTCResistanceStart_TextChanged);
-            this.tboxNTCResistanceStart.Validated += new System.EventHandler(this.InternalNTCDerateTextBox_Validated);
+            this.tboxInternalNTCStartT.Location = new System.Drawing.Point(50, 17);
+            this.tboxInternalNTCStartT.Margin = new System.Windows.Forms.Padding(6);
+            this.tboxInternalNTCStartT.Name = "tboxInternalNTCStartT";
+            this.tboxInternalNTCStartT.Size = new System.Drawing.Size(270, 31);
+            this.tboxInternalNTCStartT.TabIndex = 13;
+            this.tboxInternalNTCStartT.Text = "40";
+            this.tboxInternalNTCStartT.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.tboxInternalNTCStartT.TextChanged += new System.EventHandler(this.tboxInternalNTCStartT_TextChanged);
+            this.tboxInternalNTCStartT.Validated += new System.EventHandler(this.InternalNTCDerateTextBox_Validated);
             // 
             // btnViewNTCDeratingCurve
             // 
@@ -3383,8 +3383,8 @@ namespace OTProgramTool
         private System.Windows.Forms.TextBox tboxNTCDerateMinLevel;
         private System.Windows.Forms.Label label23;
         private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.TextBox tboxNTCResistanceEnd;
-        private System.Windows.Forms.TextBox tboxNTCResistanceStart;
+        private System.Windows.Forms.TextBox tboxInternalNTCEndT;
+        private System.Windows.Forms.TextBox tboxInternalNTCStartT;
         private System.Windows.Forms.Button btnViewNTCDeratingCurve;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.TextBox tboxLEDDerateMinLevel;

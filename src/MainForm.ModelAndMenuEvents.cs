@@ -526,8 +526,8 @@ namespace OTProgramTool
                     // The checkbox is unchecked on this path, so this always stores false and
                     // hides the internal panel.
                     Profile.InternalNTCDerateEnabled = panelInternalDerate.Visible = ckboxEnableLEDTemp.Checked && rbtnUseInternalValues.Checked;
-                    tboxNTCResistanceStart.Text = Profile.InternalNTCDerateStartT.ToString();
-                    tboxNTCResistanceEnd.Text = Profile.InternalNTCDerateEndT.ToString();
+                    tboxInternalNTCStartT.Text = Profile.InternalNTCDerateStartT.ToString();
+                    tboxInternalNTCEndT.Text = Profile.InternalNTCDerateEndT.ToString();
                     tboxNTCDerateMinLevel.Text = Profile.InternalNTCDerateMinLevel.ToString();
                 }
             }

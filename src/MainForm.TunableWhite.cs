@@ -130,7 +130,7 @@ namespace OTProgramTool
 
                 // The != test skips the work when the text already equals the stored value, for
                 // example when the box is refilled programmatically.
-                if (tbox == tboxNTCResistanceStart && Profile.InternalNTCDerateStartT != input)
+                if (tbox == tboxInternalNTCStartT && Profile.InternalNTCDerateStartT != input)
                 {
                     // Example: with End = 90 and MinT = 20, Start is accepted anywhere from 20 to
                     // 85.
@@ -144,13 +144,13 @@ namespace OTProgramTool
                     }
                     else
                     {
-                        tboxNTCResistanceStart.Text = Profile.InternalNTCDerateStartT.ToString();
+                        tboxInternalNTCStartT.Text = Profile.InternalNTCDerateStartT.ToString();
                         MessageBox.Show("Expected < " + (Profile.InternalNTCDerateEndT - 5) + "°C (Temperature Derating End - 5°C)",
                                         "Temperature Derating Start");
                         return;
                     }
                 }
-                else if (tbox == tboxNTCResistanceEnd && Profile.InternalNTCDerateEndT != input)
+                else if (tbox == tboxInternalNTCEndT && Profile.InternalNTCDerateEndT != input)
                 {
                     // the short derate range does not want to go to the maximum limits of the OTxxx
                     if (OTSelected.HasShortDeratingRange)
@@ -173,7 +173,7 @@ namespace OTProgramTool
                     }
                     else
                     {
-                        tboxNTCResistanceEnd.Text = Profile.InternalNTCDerateEndT.ToString();
+                        tboxInternalNTCEndT.Text = Profile.InternalNTCDerateEndT.ToString();
                         MessageBox.Show("Expected > " + (Profile.InternalNTCDerateStartT + 5) + "°C (Temperature Derating Start + 5°C) and < " + OTSelected.InternalNTCDerateMaxT + "°C",
                                         "Temperature Derating End");
                         return;
@@ -232,14 +232,14 @@ namespace OTProgramTool
                 Profile.LEDDerateEnabled = false;
                 Profile.InternalNTCDerateEnabled = true;
 
-                tboxNTCResistanceStart.Text = Profile.InternalNTCDerateStartT.ToString();
-                tboxNTCResistanceEnd.Text = Profile.InternalNTCDerateEndT.ToString();
+                tboxInternalNTCStartT.Text = Profile.InternalNTCDerateStartT.ToString();
+                tboxInternalNTCEndT.Text = Profile.InternalNTCDerateEndT.ToString();
                 tboxNTCDerateMinLevel.Text = Profile.InternalNTCDerateMinLevel.ToString();
 
                 // Each box is passed in as the sender so the shared validation runs the same way
                 // it does for user edits.
-                InternalNTCDerateTextBox_Validated(tboxNTCResistanceStart, null);
-                InternalNTCDerateTextBox_Validated(tboxNTCResistanceEnd, null);
+                InternalNTCDerateTextBox_Validated(tboxInternalNTCStartT, null);
+                InternalNTCDerateTextBox_Validated(tboxInternalNTCEndT, null);
                 InternalNTCDerateTextBox_Validated(tboxNTCDerateMinLevel, null);
             }
 

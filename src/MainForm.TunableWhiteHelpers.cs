@@ -300,7 +300,7 @@ namespace OTProgramTool {
             CheckFixtureProtectionWarning();
         }
 
-        private void tboxNTCResistanceStart_TextChanged(object sender, EventArgs e) {
+        private void tboxInternalNTCStartT_TextChanged(object sender, EventArgs e) {
 
         }
 

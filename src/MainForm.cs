@@ -275,7 +275,7 @@ namespace OTProgramTool
                 MaxLength = 2
             };
             numboxInternalNTCStartT.NumberValidated += InternalNTCDerateTextBox_Validated;
-            numboxInternalNTCStartT.LinkToTextBox(tboxNTCResistanceStart);
+            numboxInternalNTCStartT.LinkToTextBox(tboxInternalNTCStartT);
 
             numboxInternalNTCEndT = new NumberBox
             {
@@ -287,7 +287,7 @@ namespace OTProgramTool
                 MaxLength = 3
             };
             numboxInternalNTCEndT.NumberValidated += InternalNTCDerateTextBox_Validated;
-            numboxInternalNTCEndT.LinkToTextBox(tboxNTCResistanceEnd);
+            numboxInternalNTCEndT.LinkToTextBox(tboxInternalNTCEndT);
 
             numboxInternalNTCMinLevel = new NumberBox
             {
