@@ -972,7 +972,7 @@ namespace OTProgramTool
             this.rbtnUseSensorDIM.Text = "SensorDIM";
             this.rbtnUseSensorDIM.UseVisualStyleBackColor = true;
             this.rbtnUseSensorDIM.Visible = false;
-            this.rbtnUseSensorDIM.CheckedChanged += new System.EventHandler(this.rbtnUse0_10VDimming_CheckedChanged);
+            this.rbtnUseSensorDIM.CheckedChanged += new System.EventHandler(this.rbtnDimmingMode_CheckedChanged);
             // 
             // labelDimBorder
             // 
@@ -994,7 +994,7 @@ namespace OTProgramTool
             this.rbtnUseDALI.TabIndex = 3;
             this.rbtnUseDALI.Text = "DALI";
             this.rbtnUseDALI.UseVisualStyleBackColor = true;
-            this.rbtnUseDALI.CheckedChanged += new System.EventHandler(this.rbtnUse0_10VDimming_CheckedChanged);
+            this.rbtnUseDALI.CheckedChanged += new System.EventHandler(this.rbtnDimmingMode_CheckedChanged);
             // 
             // rbtnUseAstroDim
             // 
@@ -1006,7 +1006,7 @@ namespace OTProgramTool
             this.rbtnUseAstroDim.TabIndex = 2;
             this.rbtnUseAstroDim.Text = "AstroDIM";
             this.rbtnUseAstroDim.UseVisualStyleBackColor = true;
-            this.rbtnUseAstroDim.CheckedChanged += new System.EventHandler(this.rbtnUse0_10VDimming_CheckedChanged);
+            this.rbtnUseAstroDim.CheckedChanged += new System.EventHandler(this.rbtnDimmingMode_CheckedChanged);
             // 
             // rbtnUse0_10VDimming
             // 
@@ -1020,7 +1020,7 @@ namespace OTProgramTool
             this.rbtnUse0_10VDimming.TabStop = true;
             this.rbtnUse0_10VDimming.Text = "0-10V dimming";
             this.rbtnUse0_10VDimming.UseVisualStyleBackColor = true;
-            this.rbtnUse0_10VDimming.CheckedChanged += new System.EventHandler(this.rbtnUse0_10VDimming_CheckedChanged);
+            this.rbtnUse0_10VDimming.CheckedChanged += new System.EventHandler(this.rbtnDimmingMode_CheckedChanged);
             // 
             // panelDALI
             // 

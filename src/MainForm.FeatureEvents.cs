@@ -439,7 +439,7 @@ namespace OTProgramTool
             }
         }
 
-        private void rbtnUse0_10VDimming_CheckedChanged(object sender, EventArgs e)
+        private void rbtnDimmingMode_CheckedChanged(object sender, EventArgs e)
         {
             Profile.Modified = true;
             RadioButton r = sender as RadioButton;
