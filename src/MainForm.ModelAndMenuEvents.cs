@@ -820,7 +820,7 @@ namespace OTProgramTool
                     // the process with exit code 1.
                     if (!OTList.LoadFromXMLFile(Str_OTConfigFileName))
                     {
-                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory.ToString(), StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " " + Str_OTConfigFileName + " " + Environment.CurrentDirectory.ToString(), StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Environment.Exit(1);
                     }
                     OTList.FillModelComboList(cbboxOTModels);
