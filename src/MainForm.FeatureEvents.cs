@@ -218,7 +218,7 @@ namespace OTProgramTool
                 // Check value range
                 int Hours;
                 // kHours must be an integer from 0 to 254.
-                if (!int.TryParse(e.FormattedValue.ToString(), out Hours) || Hours < 0 || Hours > 254)
+                if (!int.TryParse(e.FormattedValue.ToString(), out Hours) || Hours < OTConfigProfile.ConstLumenMinkHours || Hours > OTConfigProfile.ConstLumenMaxkHours)
                 {
                     e.Cancel = true;
                     ConstLumenGridShowMessage(e.RowIndex, e.ColumnIndex, StringRes.Msg_CLM_kHourWrong);
@@ -280,7 +280,7 @@ namespace OTProgramTool
                 // Check value range
                 int Brightness;
                 // Brightness must be an integer from 50 to 150 percent.
-                if (!int.TryParse(e.FormattedValue.ToString(), out Brightness) || Brightness < 50 || Brightness > 150)
+                if (!int.TryParse(e.FormattedValue.ToString(), out Brightness) || Brightness < OTConfigProfile.ConstLumenMinPercent || Brightness > OTConfigProfile.ConstLumenMaxPercent)
                 {
                     e.Cancel = true;
                     ConstLumenGridShowMessage(e.RowIndex, e.ColumnIndex, StringRes.Msg_CLM_PercentWrong);

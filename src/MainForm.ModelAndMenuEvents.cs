@@ -257,7 +257,7 @@ namespace OTProgramTool
                         VauxButtons[i].Text = OTSelected.VauxVoltages[i].ToString() + "V";
                         VauxButtons[i].Visible = true;
                     }
-                    for (int i = OTSelected.VauxVoltages.Length; i <= 3; i++)
+                    for (int i = OTSelected.VauxVoltages.Length; i <= OTConfigProfile.VauxMaxSelection; i++)
                     {
                         VauxButtons[i].Visible = false;
                     }

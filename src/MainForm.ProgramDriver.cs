@@ -1032,7 +1032,7 @@ namespace OTProgramTool
                 // ends the table after that pair is written. ConstLumenkHours and
                 // ConstLumenPercent must each hold at least 8 entries unless an earlier entry ends
                 // the table.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < OTConfigProfile.ConstLumenTableSize; i++)
                 {
                     Console.WriteLine("constant lumen percent: " + Profile.ConstLumenPercent[i].ToString());
                     if (!comPort.WriteByte(
@@ -1043,7 +1043,7 @@ namespace OTProgramTool
                         OTSelected.ConstLumenTableAddress + ((i * 2 + 1) * OTSelected.ConstLumenWordSize),
                         (byte)Profile.ConstLumenPercent[i]))
                         return false;
-                    if (Profile.ConstLumenkHours[i] >= 255) // If this is the end of the table, don't write any further addresses.
+                    if (Profile.ConstLumenkHours[i] >= OTConfigProfile.ConstLumenEndkHours) // If this is the end of the table, don't write any further addresses.
                         break;
 
                 }

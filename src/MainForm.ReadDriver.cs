@@ -990,7 +990,7 @@ namespace OTProgramTool
 				// Eight stages of hour/percent pairs. The pairs are spaced by the word size. For
 				// example, with a word size of 2, stage 3 reads its hours at +12 and its percent
 				// at +14.
-				for (int i=0;i<8;i++)
+				for (int i=0;i<OTConfigProfile.ConstLumenTableSize;i++)
 				{
 					if (!comPort.GetByte((OTSelected.ConstLumenTableAddress+(i*2)*OTSelected.ConstLumenWordSize), out value ))
 					{
@@ -1012,7 +1012,7 @@ namespace OTProgramTool
                 tmp_profile.ConstLumenEnabled = false;
                 tmp_profile.ConstLumenkHours[0] = 0;
                 tmp_profile.ConstLumenPercent[0] = 100;
-                tmp_profile.ConstLumenkHours[1] = 255;
+                tmp_profile.ConstLumenkHours[1] = OTConfigProfile.ConstLumenEndkHours;
                 tmp_profile.ConstLumenPercent[1] = 100;
             }
 

@@ -205,7 +205,7 @@ namespace OTProgramTool
 
 
             // Create and fill Vaux RadioButtons
-            for (int i = 0; i <= 3; i++)
+            for (int i = 0; i <= OTConfigProfile.VauxMaxSelection; i++)
             {
                 RadioButton radVaux = new RadioButton();
                 radVaux.Parent = panelVaux;
@@ -443,8 +443,8 @@ namespace OTProgramTool
 
             numboxEndOfLifekHours = new NumberBox
             {
-                Min = 0,
-                Max = 254,
+                Min = OTConfigProfile.EndOfLifeMinkHours,
+                Max = OTConfigProfile.EndOfLifeMaxkHours,
                 Delta = 1,
                 DeltaCtrl = 10,
                 Suffix = "",
