@@ -375,10 +375,10 @@ namespace OTProgramTool
                 }
 
                 // Types other than 0 or 1 leave both radio buttons as they were.
-                if (Profile.DALIdefaultType == 0) {
+                if (Profile.DALIdefaultType == (int)DALItype.Log) {
                     radioDaliLog.Checked = true;
                 }
-                else if (Profile.DALIdefaultType == 1) {
+                else if (Profile.DALIdefaultType == (int)DALItype.Linear) {
                     radioDaliLinear.Checked = true;
                 }
 

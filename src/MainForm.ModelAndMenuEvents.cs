@@ -197,11 +197,11 @@ namespace OTProgramTool
                     ckboxEnableDimming.Checked = true;
                     rbtnUseDALI.Checked = true;
                     EnableDEXAL.Checked = OTSelected.DALIdefaultPower == 1;
-                    if (OTSelected.DALIdefaultType == 0)
+                    if (OTSelected.DALIdefaultType == (int)DALItype.Log)
                     {
                         radioDaliLog.Checked = true;
                     }
-                    else if (OTSelected.DALIdefaultType == 1)
+                    else if (OTSelected.DALIdefaultType == (int)DALItype.Linear)
                     {
                         radioDaliLinear.Checked = true;
                     }

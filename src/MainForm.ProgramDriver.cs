@@ -694,7 +694,7 @@ namespace OTProgramTool
                 {
                     EnableByte |= (byte)(1 << (OTSelected.EnableBitOTP - 8));
                 }
-                if (OTSelected.HasDALI && Profile.DALIdefaultType == 1 && OTSelected.EnableBitDALIMode > 7)
+                if (OTSelected.HasDALI && Profile.DALIdefaultType == (int)DALItype.Linear && OTSelected.EnableBitDALIMode > 7)
                 {
                     EnableByte |= (byte)(1 << (OTSelected.EnableBitDALIMode - 8));
                 }
@@ -1080,7 +1080,7 @@ namespace OTProgramTool
                 double dimValue = 0.0;
                 // Dim value conversion to DALI
                 // TI and Maxim use the same convert equations.
-                if (Profile.DALIdefaultType == 0)//If LOG
+                if (Profile.DALIdefaultType == (int)DALItype.Log)//If LOG
                 {
                     programming_options["Dimming Mode"] = "DALI-Log";
 
@@ -1090,7 +1090,7 @@ namespace OTProgramTool
                     dimValue = (Math.Log(imin, 10) + 1) * 253.0 / 3.0 + 1;
                     Console.WriteLine("DALI calculating for Log");
                 }
-                else if (Profile.DALIdefaultType == 1)
+                else if (Profile.DALIdefaultType == (int)DALItype.Linear)
                 {
                     programming_options["Dimming Mode"] = "DALI-Linear";
 

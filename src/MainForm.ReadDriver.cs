@@ -752,7 +752,7 @@ namespace OTProgramTool
 				}
 				
 				double valueDouble = 0;
-				if(tmp_profile.DALIdefaultType == 0)
+				if(tmp_profile.DALIdefaultType == (int)DALItype.Log)
 				{
 				    if(value<85) //values below 85 are read as 85.
 				    {
@@ -763,7 +763,7 @@ namespace OTProgramTool
 				   double x = (3*value-256)/253.0;
 				   valueDouble = Math.Pow(10,x);
 				}
-				if(tmp_profile.DALIdefaultType == 1)
+				if(tmp_profile.DALIdefaultType == (int)DALItype.Linear)
 				{
 				    if(value<3) //force so that the first 3 values are 3
 				    {

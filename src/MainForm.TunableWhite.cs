@@ -829,7 +829,7 @@ namespace OTProgramTool
                 // TW is always with log dimming.
                 radioDaliLinear.Enabled = false;
                 radioDaliLog.Checked = true;
-                Profile.DALIdefaultType = 0;
+                Profile.DALIdefaultType = (int)DALItype.Log;
                 gboxOutputCurrent.Visible = false;
 
 
