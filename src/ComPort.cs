@@ -81,7 +81,7 @@ namespace OTProgramTool
                 return Tuple.Create(GetOTID(OTIDAddress), 0);
             }
             // nothing worked (combox not found)
-            return Tuple.Create(-2, 0); // (int)OTStatus.ComboxNotFound
+            return Tuple.Create((int)OTStatus.ComboxNotFound, 0);
         }
         /// <summary>
         /// Check to see whether the OT status finder has finished yet.
@@ -171,7 +171,7 @@ namespace OTProgramTool
             {
                 // A port that has vanished from the system list, such as an unplugged USB adapter,
                 // makes this false before any open is attempted.
-                return (System.IO.Ports.SerialPort.GetPortNames().Contains(Port.PortName) == true) ? true : false;
+                return System.IO.Ports.SerialPort.GetPortNames().Contains(Port.PortName);
             }
             catch (System.Exception)
             {
@@ -312,7 +312,7 @@ namespace OTProgramTool
             if (!isComboxReady) return false;
             // Always four bytes; a len above 4 overruns this array, and with len below 4 the bytes
             // not read stay 0.
-            byte[] vals = new byte[4]; // intontegers have four 8-bit numbers
+            byte[] vals = new byte[4]; // integers have four 8-bit numbers
 
             int i = 0;
             if (endian == 0) // little endian, keep the same order, LSB first
@@ -586,18 +586,18 @@ namespace OTProgramTool
             {
                 // For ByteNum 8 the most significant byte goes to address, so GetULONG with endian
                 // 0 reads the same value back.
-                if (!WriteByte(address, (int)vals[7])) return false; // MSB had to be written first
-                if (!WriteByte(address + 1, (int)vals[6])) return false;
+                if (!WriteByte(address, vals[7])) return false; // MSB had to be written first
+                if (!WriteByte(address + 1, vals[6])) return false;
 
             }
             else
                 adr_sub = address - 2; // 2 bytes subtraction
-            if (!WriteByte(adr_sub + 2, (int)vals[5])) return false;
-            if (!WriteByte(adr_sub + 3, (int)vals[4])) return false;
-            if (!WriteByte(adr_sub + 4, (int)vals[3])) return false;
-            if (!WriteByte(adr_sub + 5, (int)vals[2])) return false;
-            if (!WriteByte(adr_sub + 6, (int)vals[1])) return false;
-            if (!WriteByte(adr_sub + 7, (int)vals[0])) return false;
+            if (!WriteByte(adr_sub + 2, vals[5])) return false;
+            if (!WriteByte(adr_sub + 3, vals[4])) return false;
+            if (!WriteByte(adr_sub + 4, vals[3])) return false;
+            if (!WriteByte(adr_sub + 5, vals[2])) return false;
+            if (!WriteByte(adr_sub + 6, vals[1])) return false;
+            if (!WriteByte(adr_sub + 7, vals[0])) return false;
 
             return true; // write succeeded
         }
@@ -656,7 +656,7 @@ namespace OTProgramTool
             {
                 for (int i = 0; i < len; i++)
                 {
-                    if (!WriteByte(address + i, (int)vals[i])) return false;
+                    if (!WriteByte(address + i, vals[i])) return false;
 
                 }
             }
@@ -666,7 +666,7 @@ namespace OTProgramTool
                 {
                     // Taking only the low len bytes means higher bytes of data are silently
                     // dropped.
-                    if (!WriteByte(address + i, (int)vals[len - i - 1])) return false;
+                    if (!WriteByte(address + i, vals[len - i - 1])) return false;
                 }
             }
             return true; // write succeeded.
