@@ -39,7 +39,7 @@ namespace OTProgramTool
                 string data_site_code = utils.DataCode.parse_site_code(programming_options["Serial Number"]);
                 // Names longer than 28 characters are cut to 28 and followed by "...", so at most
                 // 31 characters are printed.
-                string devisrname = programming_options["Device Name"].Length <= 28 ? programming_options["Device Name"] : 
+                string device_name = programming_options["Device Name"].Length <= 28 ? programming_options["Device Name"] : 
                                     programming_options["Device Name"].Substring(0, 28) + "...";
                 // The stored template is a format string: placeholders {0} to {13} take the values
                 // in the order below, and any literal brace in it must be doubled or string.Format
@@ -53,7 +53,7 @@ namespace OTProgramTool
                     data_serial_num,
                     data_line_code,
                     data_site_code,
-                    devisrname,
+                    device_name,
                     Properties.Settings.Default.POInfo,
                     Properties.Settings.Default.FixtureInfo,
                     profile_name, 
@@ -90,21 +90,21 @@ namespace OTProgramTool
             bool hex = Properties.Settings.Default.print_hex_codes;
             // Both flags derive from print_var2, so a driver count of zero hides both driver
             // lines.
-            bool ot_driver_running = Properties.Settings.Default.print_var2 == 0 ? false : true;
-            bool ot_driver_total = Properties.Settings.Default.print_var2 == 0 ? false : true;
+            bool ot_driver_running = Properties.Settings.Default.print_var2 != 0;
+            bool ot_driver_total = Properties.Settings.Default.print_var2 != 0;
             bool print_cct_minmax = Properties.Settings.Default.print_cct_minmax;
 
 
             // Each enabled field takes the next line, placed 20 dots apart: with custom text,
             // profile and output enabled they land at y 20, 40 and 60.
             int line = 0;
-            string current_printer_01 = "";
-            string current_printer_02 = "";
+            string profile_printer = "";
+            string output_printer = "";
             string custom_text_printer = "";
             string min_dim_level_string = "";
             string date_info = "";
-            string ot_driver_info_01 = "";
-            string ot_driver_info_02 = "";
+            string driver_running_info = "";
+            string driver_count_info = "";
             string hex_value = "";
             string cct_info = "";
 
@@ -124,11 +124,11 @@ namespace OTProgramTool
                 // The caller passes "empty" when no profile is chosen; the label then shows N/A.
                 if (profile_name == "empty")
                 {
-                    current_printer_01 = "^FO0," + (20 * line).ToString() + "^FDN/A^FS";
+                    profile_printer = "^FO0," + (20 * line).ToString() + "^FDN/A^FS";
                 }
                 else
                 {
-                    current_printer_01 = "^FO0," + (20 * line).ToString() + "^FD" + profile_name + "^FS";
+                    profile_printer = "^FO0," + (20 * line).ToString() + "^FD" + profile_name + "^FS";
                 }                
             }
 
@@ -139,11 +139,11 @@ namespace OTProgramTool
                 // "N/A" gets no unit, so the label never reads "N/AmA".
                 if (output_current == "N/A")
                 {
-                    current_printer_02 = "^FO0, " + (20 * line).ToString() + " ^FDOutput Current: " + output_current + "^FS";
+                    output_printer = "^FO0, " + (20 * line).ToString() + " ^FDOutput Current: " + output_current + "^FS";
                 }
                 else
                 {
-                    current_printer_02 = "^FO0, " + (20 * line).ToString() + " ^FDOutput Current: " + output_current + "mA^FS";
+                    output_printer = "^FO0, " + (20 * line).ToString() + " ^FDOutput Current: " + output_current + "mA^FS";
                 }
             }
 
@@ -164,7 +164,7 @@ namespace OTProgramTool
             {
                 line++;
                 string driver_running = Properties.Settings.Default.print_var1;
-                ot_driver_info_01 = "^FO0," + (20 * line).ToString() + "^FD" + driver_running + "^FS";
+                driver_running_info = "^FO0," + (20 * line).ToString() + "^FD" + driver_running + "^FS";
             }
             if (ot_driver_total)
             {                
@@ -177,7 +177,7 @@ namespace OTProgramTool
                     // fixed at 190, whatever the line count.
                     int left = Properties.Settings.Default.label_width == 300 ? 0 : Properties.Settings.Default.label_width * 2 / 3;
                     int top = Properties.Settings.Default.label_width == 300 ? 20 * line : 190;
-                    ot_driver_info_02 = "^FO" + left + "," + top + "^FDDriver " + driver_running + " of " + driver_total + "^FS";
+                    driver_count_info = "^FO" + left + "," + top + "^FDDriver " + driver_running + " of " + driver_total + "^FS";
                 }
                 Console.WriteLine("{0}/{1}", Properties.Settings.Default.label_width, line);
             }
@@ -195,15 +195,15 @@ namespace OTProgramTool
 
             layout = string.Format(layout, 
                 Properties.Settings.Default.printer_left_offset, 
-                current_printer_01, 
-                current_printer_02, 
+                profile_printer, 
+                output_printer, 
                 date_info, 
                 custom_text_printer, 
                 min_dim_level_string,
                 cct_info,
                 Properties.Settings.Default.label_width,
-                ot_driver_info_01,
-                ot_driver_info_02,
+                driver_running_info,
+                driver_count_info,
                 hex_value);
                 
 
