@@ -82,17 +82,17 @@ namespace OTProgramTool
         {
             log_path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + @"dorlaRo OTProgram Tool";
 
-            string validate_path = log_path + @"\activity.log";
+            string activity_path = log_path + @"\activity.log";
             // The timestamp is quoted and followed by a comma, as in the CSV rows, though
             // activity.log is plain text.
             string timestamp = "\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",";
             try
             {
-                StreamWriter header_writer = File.AppendText(validate_path);
-                header_writer.WriteLine(timestamp + " " + activity);
+                StreamWriter activity_writer = File.AppendText(activity_path);
+                activity_writer.WriteLine(timestamp + " " + activity);
 
                 //Close the writer
-                header_writer.Close();
+                activity_writer.Close();
             }
             catch (Exception)
             {
@@ -133,7 +133,7 @@ namespace OTProgramTool
                 dInfo.SetAccessControl(dSecurity);
             }
 
-            string validate_path = log_path + @"\" + GetLogFileName();
+            string csv_path = log_path + @"\" + GetLogFileName();
 
             if (!HasWritePermissionOnDir(log_path))
             {
@@ -142,7 +142,7 @@ namespace OTProgramTool
             }
 
             bool isFileLocked = false;
-            string filePath = validate_path;
+            string filePath = csv_path;
 
             int i = 0;
 
@@ -154,15 +154,15 @@ namespace OTProgramTool
                 isFileLocked = IsFileLocked(filePath);
                 if (isFileLocked)
                 {
-                    filePath = Path.Combine(Path.GetDirectoryName(validate_path),
-                                        Path.GetFileNameWithoutExtension(validate_path));
+                    filePath = Path.Combine(Path.GetDirectoryName(csv_path),
+                                        Path.GetFileNameWithoutExtension(csv_path));
                     i++;
                     filePath = filePath + " (" + i + ").csv";
                 }
             } while (isFileLocked);
 
             
-            validate_path = filePath;
+            csv_path = filePath;
 
 
             try
@@ -171,9 +171,9 @@ namespace OTProgramTool
                 string header = string.Join(",", programming_options.Select(x => "\"" + x.Key + "\"").ToArray());
 
                 // Write a string to a file.
-                if (!File.Exists(validate_path))
+                if (!File.Exists(csv_path))
                 {
-                    StreamWriter log_writer = File.AppendText(validate_path);
+                    StreamWriter log_writer = File.AppendText(csv_path);
                     log_writer.WriteLine("\"Timestamp\",\"Status\"," + header);
 
                     //Close the writer
@@ -184,9 +184,9 @@ namespace OTProgramTool
                     // keep their rights.
                     if (HasAccessRules)
                     {
-                        FileSecurity fileSecurity = File.GetAccessControl(validate_path);
+                        FileSecurity fileSecurity = File.GetAccessControl(csv_path);
                         fileSecurity.AddAccessRule(new FileSystemAccessRule(new SecurityIdentifier(WellKnownSidType.WorldSid, null), FileSystemRights.Modify, AccessControlType.Allow));
-                        File.SetAccessControl(validate_path, fileSecurity);
+                        File.SetAccessControl(csv_path, fileSecurity);
                     }
                 }
             }
@@ -197,7 +197,7 @@ namespace OTProgramTool
 
             try
             {
-                StreamWriter log_writer = File.AppendText(validate_path);
+                StreamWriter log_writer = File.AppendText(csv_path);
                 // Create a string array with the lines of text
                 string timestamp = "\"" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "\",";
                 status = "\"" + status + "\",";
