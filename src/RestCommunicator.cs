@@ -127,7 +127,6 @@ namespace OTProgramTool
 
                     String profilePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\eldoLED OTProgram Tool\otprofiles";
 
-                    OTConfigProfile newProfile = new OTConfigProfile();
                     if (!Directory.Exists(profilePath))
                     {
                         Directory.CreateDirectory(profilePath);
