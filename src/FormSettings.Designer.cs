@@ -159,7 +159,7 @@ namespace OTProgramTool
             this.checkBoxLogging.TabIndex = 2;
             this.checkBoxLogging.Text = "Enable";
             this.checkBoxLogging.UseVisualStyleBackColor = true;
-            this.checkBoxLogging.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxLogging.CheckedChanged += new System.EventHandler(this.checkBoxLogging_CheckedChanged);
             // 
             // buttonLogging
             // 

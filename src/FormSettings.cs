@@ -242,7 +242,7 @@ namespace OTProgramTool
         /// The logging box and its browse button both start disabled in the designer. Checking the
         /// box, or setting LoggingEnabled to true, is what enables them.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void checkBoxLogging_CheckedChanged(object sender, EventArgs e)
         {
             if (checkBoxLogging.Checked)
             {
