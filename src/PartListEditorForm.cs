@@ -68,8 +68,8 @@ namespace OTProgramTool {
             btnClose.Text = StringRes.Close;
             btnSave.Text = StringRes.Save;
 
-            dataGridViewPartList.Columns[0].HeaderText = StringRes.Grid_PartNumber;
-            dataGridViewPartList.Columns[1].HeaderText = StringRes.Grid_Current;
+            dataGridViewPartList.Columns[(int)Grid_Column.Part].HeaderText = StringRes.Grid_PartNumber;
+            dataGridViewPartList.Columns[(int)Grid_Column.Current].HeaderText = StringRes.Grid_Current;
 
             contextMenuGrid.Show(new Point(0, 0));
             contextMenuGrid.Hide();
@@ -332,7 +332,7 @@ namespace OTProgramTool {
 
                 Has_Selected |= dataGridViewPartList.Rows[j].Selected;
                 if (dataGridViewPartList.Rows[j].Selected == false)
-                    if (dataGridViewPartList.Rows[j].Cells[0].Selected || dataGridViewPartList.Rows[j].Cells[1].Selected) {
+                    if (dataGridViewPartList.Rows[j].Cells[(int)Grid_Column.Part].Selected || dataGridViewPartList.Rows[j].Cells[(int)Grid_Column.Current].Selected) {
                         dataGridViewPartList.Rows[j].Selected = true;
                         Has_Selected = true;
                     }
