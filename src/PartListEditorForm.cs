@@ -303,16 +303,16 @@ namespace OTProgramTool {
             }
 
             for (int i = 0; i < dataGridViewPartList.Rows.Count - 1; i++) {
-                Object obj1 = dataGridViewPartList.Rows[i].Cells[(int)Grid_Column.Part].Value;
-                Object obj2 = dataGridViewPartList.Rows[i].Cells[(int)Grid_Column.Current].Value;
+                Object partNumber = dataGridViewPartList.Rows[i].Cells[(int)Grid_Column.Part].Value;
+                Object current = dataGridViewPartList.Rows[i].Cells[(int)Grid_Column.Current].Value;
 
 
                 // Rows missing either value are left out of the list.
-                if (obj1 != null && obj2 != null) {
-                    part.PartNumbers.Add(obj1.ToString());
+                if (partNumber != null && current != null) {
+                    part.PartNumbers.Add(partNumber.ToString());
                     // Loaded rows hold an int from Currents; an edited cell may still hold the
                     // typed text, which CellValidating has already checked as a number.
-                    part.Currents.Add(Convert.ToInt32(obj2));
+                    part.Currents.Add(Convert.ToInt32(current));
                 }
             }
             PartListModified = false;
