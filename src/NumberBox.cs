@@ -247,7 +247,7 @@ namespace OTProgramTool
                 numKey = true;
                 e.Handled = false;
             }
-            if (e.KeyChar == (char)8)
+            if (e.KeyChar == (char)Keys.Back)
                 e.Handled = false;
             if (!IntegerOnly && e.KeyChar == '.' && !tb.Text.Contains("."))
                 e.Handled = false;
@@ -269,7 +269,7 @@ namespace OTProgramTool
                     return;
                 }
                 // Backspace stays allowed so decimals can always be deleted.
-                if (e.KeyChar != (char)8)
+                if (e.KeyChar != (char)Keys.Back)
                     e.Handled = true;
             }
         }
