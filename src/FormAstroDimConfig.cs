@@ -1017,9 +1017,9 @@ namespace OTProgramTool
 		public void fill_locations (string as_Location)
 		{
 			comboBoxLocations.Items.Clear();
-			foreach (Dictionary<string, string> ethernetdict in location_list_obj.locations_dicts)
+			foreach (Dictionary<string, string> location_dict in location_list_obj.locations_dicts)
 			{
-				comboBoxLocations.Items.Add(ethernetdict["Name"]);   
+				comboBoxLocations.Items.Add(location_dict["Name"]);   
 			}
 			// A location is selected only when the list is non-empty and the profile was not read
 			// from the driver. Otherwise the "----" placeholder is used and savings show as "----
