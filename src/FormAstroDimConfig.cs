@@ -251,7 +251,7 @@ namespace OTProgramTool
 
 			// Wheel turns over the form are sent as Up/Down keys to the focused control, so the
 			// wheel spins the active picker field.
-			this.MouseWheel += dateTimePicker1_MouseWheel;
+			this.MouseWheel += FormAstroDimConfig_MouseWheel;
 			// These handlers are attached only after the profile values are loaded, so loading
 			// bypasses the stepping and range checks. The previous values are captured next, so
 			// the first user change is compared against what was loaded.
@@ -548,7 +548,7 @@ namespace OTProgramTool
 			}
 		}
 
-		private void dateTimePicker1_MouseWheel(object sender, MouseEventArgs e)
+		private void FormAstroDimConfig_MouseWheel(object sender, MouseEventArgs e)
 		{
 			if (e.Delta > 0)
 			{
