@@ -1139,7 +1139,7 @@ namespace OTProgramTool
 			int dim4 = Convert.ToInt32(dimLevel4.Text); 
 			for (int x = 0; x < power_on_list.Count; x++)
 			{
-				double power_on_time = (double)power_on_list[x] * 24;
+				double power_on_time = power_on_list[x] * 24;
 				double nom_time = dimStartTime.Value.Hour + (double)dimStartTime.Value.Minute/60 - power_on_time;
 				// A dim start before switch-on gives zero full-level hours rather than negative
 				// hours.
@@ -1153,7 +1153,7 @@ namespace OTProgramTool
 				// This is the absolute hour at which step 3 ends. The final level runs from there
 				// to switch-off.
 				double dim_4_time = (double)(dimStartTime.Value.Hour + dimDuration1.Value.Hour + dimDuration2.Value.Hour + dimDuration3.Value.Hour) + (double)(dimStartTime.Value.Minute + dimDuration1.Value.Minute + dimDuration2.Value.Minute + dimDuration3.Value.Minute) /60;
-				double power_off_time = ((double)power_off_list[x] * 24) - dim_4_time;
+				double power_off_time = (power_off_list[x] * 24) - dim_4_time;
 
 				double day_savings = ((double)power_on/100 * nom_time) + ((double)dim1/100  * dim_1_time)    + ((double)dim2/100  * dim_2_time) + ((double)dim3/100  * dim_3_time) + ((double)dim4/100    * power_off_time);
 				sum = sum + day_savings;
