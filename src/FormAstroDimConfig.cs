@@ -599,7 +599,6 @@ namespace OTProgramTool
 		public void apply_area_1()
 		{
 			int levelnom = Convert.ToInt32(this.powerOnLevel.Text);
-			double dsk = min_allowed_start_time;
 			int add_day_day_hour = 0;
 			int add_day_day_min = 0;
 		
@@ -619,7 +618,7 @@ namespace OTProgramTool
 
 			// Times before 13:00 are taken as after midnight and shifted one day right, so the
 			// night plots in one piece. For example, 02:00 plots at 2/24 + 1 ≈ 1.083.
-			if (dsk < 13)
+			if (min_allowed_start_time < 13)
 			{
 				offset_day = 1.0f;
 			}
@@ -630,9 +629,9 @@ namespace OTProgramTool
 			}
 		
 			// Level1 nom
-			double stime_lev1 = dsk/24 + (add_day_day_hour*60 + add_day_day_min)/24.0/60 + offset_day;
+			double stime_lev1 = min_allowed_start_time/24 + (add_day_day_hour*60 + add_day_day_min)/24.0/60 + offset_day;
 			int	   sLev_lev1 = 0;
-			double etime_lev1 = dsk/24 + (add_day_day_hour*60 + add_day_day_min)/24.0/60 + offset_day;
+			double etime_lev1 = min_allowed_start_time/24 + (add_day_day_hour*60 + add_day_day_min)/24.0/60 + offset_day;
 			int	   eLev_lev1 = levelnom;
 
 			double stime_lev2 = hours/24.0 + minute/24.0/60 + offset_night;
