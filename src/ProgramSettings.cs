@@ -125,25 +125,25 @@ namespace OTProgramTool
         /// </summary>
         private static void CheckAndUpgradeSettingsFile()
         {
-            var fileIsValid = true;
-            var settingsLoaded = false;
+            var upgradeNeeded = true;
+            var recoveryMessageShown = false;
 
             if (SettingsFileIsValid())
             {
                 // The flag stays true until the first successful pass below, so the upgrade runs
                 // only once.
-                fileIsValid = Settings.Default.upgradeSettings;
+                upgradeNeeded = Settings.Default.upgradeSettings;
             }
             else
             {
-                settingsLoaded = true;
+                recoveryMessageShown = true;
                 MessageBox.Show(StringRes.Msg_Settings_AttemptRecovery_Line1 +
                                 Environment.NewLine +
                                 StringRes.Msg_Settings_AttemptRecovery_Line2);
             }
 
             // A readable file with the flag already false needs no work.
-            if (!fileIsValid) return;
+            if (!upgradeNeeded) return;
             try
             {
                 Settings.Default.Upgrade();
@@ -151,7 +151,7 @@ namespace OTProgramTool
             catch (ConfigurationErrorsException)
             {
                 // After the recovery message, the defaults message is not shown a second time.
-                if (!settingsLoaded)
+                if (!recoveryMessageShown)
                 {
                     MessageBox.Show(StringRes.Msg_Settings_LoadDefaults);
                 }
