@@ -1232,12 +1232,12 @@ namespace OTProgramTool
 
                 // The last ID in the chain is the newest replacement. In the A, B, C example, A
                 // and B both map to C.
-                int upgradeIndex = item.ProfileUpgrade.CompatibleIDList.LastOrDefault();
+                int upgradeID = item.ProfileUpgrade.CompatibleIDList.LastOrDefault();
                 // The newest model in a chain gets no entry. If two models share an ID, the first
                 // one processed keeps its mapping.
-                if (upgradeIndex != item.IDValue && !UpgradeDict.ContainsKey(item.IDValue))
+                if (upgradeID != item.IDValue && !UpgradeDict.ContainsKey(item.IDValue))
                 {
-                    UpgradeDict.Add(item.IDValue, upgradeIndex);
+                    UpgradeDict.Add(item.IDValue, upgradeID);
                 }
             }
         }
