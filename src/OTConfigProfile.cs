@@ -407,8 +407,8 @@ namespace OTProgramTool
             EndOfLifeEnabled = false;
             if (OT.HasEndOfLifeIndicator)
             {
-                // EndOfLifekHours is set from the constant ConstLumenMinPercent, which is 50.
-                EndOfLifekHours = ConstLumenMinPercent;
+                // The end-of-life indicator starts at 50 kHours.
+                EndOfLifekHours = 50;
             }
             if (OT.HasRunTime)
             {
@@ -761,15 +761,15 @@ namespace OTProgramTool
             {
                 // Each custom value must fit in one byte, 0 to 255, and the short address must be
                 // 0 to 63.
-                if ((CustomHexValue1 < 0) || (CustomHexValue1 > ConstLumenEndkHours))
+                if ((CustomHexValue1 < 0) || (CustomHexValue1 > byte.MaxValue))
                 {
                     return false;
                 }
-                if ((CustomHexValue2 < 0) || (CustomHexValue2 > ConstLumenEndkHours))
+                if ((CustomHexValue2 < 0) || (CustomHexValue2 > byte.MaxValue))
                 {
                     return false;
                 }
-                if ((CustomHexValue3 < 0) || (CustomHexValue3 > ConstLumenEndkHours))
+                if ((CustomHexValue3 < 0) || (CustomHexValue3 > byte.MaxValue))
                 {
                     return false;
                 }
