@@ -983,8 +983,6 @@ namespace OTProgramTool
                 if (Properties.Settings.Default.save_barcode)
                 {
                     BarcodeLib.Barcode bc = new BarcodeLib.Barcode();
-                    BarcodeLib.TYPE TYPE = BarcodeLib.TYPE.CODE128B;
-                    BarcodeLib.SaveTypes type = BarcodeLib.SaveTypes.PNG;
                     String[] stringSeparators = new String[] { "\\", "/" };
                     // The name is split on either path separator.
                     // The barcode encodes the file name without its extension.
@@ -994,13 +992,13 @@ namespace OTProgramTool
                     string barcode_save_name = Path.GetFileNameWithoutExtension(save_file_name);
                     Console.WriteLine("barcode save name: " + barcode_save_name);
                     // The barcode image is 500 by 200 pixels, black on white.
-                    bc.Encode(TYPE, barcode_save_name, Color.Black, Color.White, 500, 200);
+                    bc.Encode(BarcodeLib.TYPE.CODE128B, barcode_save_name, Color.Black, Color.White, 500, 200);
 
                     // String.Replace replaces every occurrence of the file name in the path. If a
                     // directory contains the same text, that part of the path changes too.
                     string new_path = xmlFileName.Replace(save_file_name, barcode_save_name + ".png");
                     Console.WriteLine(new_path);
-                    bc.SaveImage(new_path, type);
+                    bc.SaveImage(new_path, BarcodeLib.SaveTypes.PNG);
                 }
             }
 
