@@ -38,7 +38,7 @@ namespace OTProgramTool
                 sum += element;
             }
             // An empty array gives 0/0 = NaN.
-            sum /= (double)x.Length;
+            sum /= x.Length;
             return sum;
         }
 
@@ -49,7 +49,7 @@ namespace OTProgramTool
             {
                 sum += element;
             }
-            sum /= (double)x.Length;
+            sum /= x.Length;
             return sum;
         }
 
@@ -64,7 +64,7 @@ namespace OTProgramTool
                 y += tmp * tmp;
             }
             // Divides by n - 1 for the sample deviation; a single element gives 0/0 = NaN.
-            y = Math.Sqrt((y) / ((double)x.Length - 1));
+            y = Math.Sqrt(y / (x.Length - 1));
             return y;
         }
 
@@ -75,10 +75,10 @@ namespace OTProgramTool
             double tmp;
             foreach (int element in x)
             {
-                tmp = ((double)element) - mean_x;
+                tmp = element - mean_x;
                 y += tmp * tmp;
             }
-            y = Math.Sqrt((y) / ((double)x.Length - 1));
+            y = Math.Sqrt(y / (x.Length - 1));
             return y;
         }
 
@@ -100,7 +100,7 @@ namespace OTProgramTool
             for (int i = 0; i < x.Length; i++)
             {
                 // Milliamps to amps, e.g. 350 gives 0.35.
-                result[i] =  (double)x[i]/ 1000.0;
+                result[i] = x[i] / 1000.0;
             }
             return result;
         }
@@ -163,11 +163,8 @@ namespace OTProgramTool
 
         public double[] poliFit(double[] x, double[] y)
         {
-            DirectRegressionMethod Method = DirectRegressionMethod.QR;
-
             // Fits with QR and returns Order + 1 coefficients, constant term first.
-            double[] P = Fit.Polynomial(x, y, Order, Method);
-            return P;
+            return Fit.Polynomial(x, y, Order, DirectRegressionMethod.QR);
         }
     }
 }
