@@ -1155,28 +1155,22 @@ namespace OTProgramTool
                                         UseSensorDIM = (n != 0);
                                         break;         
                                     case NodeName_SensorOnDIMLevel:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorOnDimLevel = n;
+                                        SensorOnDimLevel = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorOffDIMLevel:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorOffDimLevel = n;
+                                        SensorOffDimLevel = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorActiveFadeTime:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorActiveFadeTime = n;
+                                        SensorActiveFadeTime = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorInactiveHoldTime:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorInactiveHoldTime = n;
+                                        SensorInactiveHoldTime = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorInactiveFadeTime:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorInactiveFadeTime = n;
+                                        SensorInactiveFadeTime = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorSwitchOffTime:
-                                        n = xr.ReadElementContentAsInt();
-                                        SensorSwitchOffTime = n;
+                                        SensorSwitchOffTime = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_SensorReversePolarity:
                                         n = xr.ReadElementContentAsInt();
@@ -1256,36 +1250,28 @@ namespace OTProgramTool
                                         UseOTP = (n != 0);
                                         break;
                                     case NodeName_SoftStart:
-                                        n = xr.ReadElementContentAsInt();
-                                        HasSoftStart = n;
+                                        HasSoftStart = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_DimToOff:
-                                        n = xr.ReadElementContentAsInt();
-                                        HasDimToOff = n;
+                                        HasDimToOff = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_EMCurrent:
-                                        n = xr.ReadElementContentAsInt();
-                                        EMCurrent = n;
+                                        EMCurrent = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_EMOutputVoltage:
-                                        n = xr.ReadElementContentAsInt();
-                                        EMOutputVoltage = n;
+                                        EMOutputVoltage = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValue1:
-                                        n = xr.ReadElementContentAsInt();
-                                        CustomHexValue1 = n;
+                                        CustomHexValue1 = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValue2:
-                                        n = xr.ReadElementContentAsInt();
-                                        CustomHexValue2 = n;
+                                        CustomHexValue2 = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValue3:
-                                        n = xr.ReadElementContentAsInt();
-                                        CustomHexValue3 = n;
+                                        CustomHexValue3 = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValueShortAddress:
-                                        n = xr.ReadElementContentAsInt();
-                                        CustomHexValueShortAddress = n;
+                                        CustomHexValueShortAddress = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_DimThresholdMinVoltage:
                                         DimThresholdMinVoltage = xr.ReadElementContentAsInt();
@@ -1300,53 +1286,41 @@ namespace OTProgramTool
                                         DimToOffThresholdOnVoltage = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWmode:
-                                        n = xr.ReadElementContentAsInt();
-                                        TWmode = n;
+                                        TWmode = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWmax_lumens:
-                                        n = xr.ReadElementContentAsInt();
-                                        TWmaxLumens = n;
+                                        TWmaxLumens = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_TcPhW:
-                                        n = xr.ReadElementContentAsInt();
-                                        TW_TcPhW = n;
+                                        TW_TcPhW = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_TcPhC:
-                                        n = xr.ReadElementContentAsInt();
-                                        TW_TcPhC = n;
+                                        TW_TcPhC = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWnum_boards:
-                                        n = xr.ReadElementContentAsInt();
-                                        TWnumBoards = n;
+                                        TWnumBoards = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWSelectedBoardNaed:
-                                        n = xr.ReadElementContentAsInt();
-                                        TWSelectedBoardNaed = n;
+                                        TWSelectedBoardNaed = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_Power_Cycle_Mode:
-                                        n = xr.ReadElementContentAsInt();
-                                        PowerCycleMode = n;
+                                        PowerCycleMode = xr.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_CLEmode:
-                                        n = xr.ReadElementContentAsInt();
-                                        CLEmode = n;
+                                        CLEmode = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_VoltWW_CLE:
-                                        n = xr.ReadElementContentAsInt();
-                                        TW_VoltWW_CLE = n;
+                                        TW_VoltWW_CLE = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_VoltCW_CLE:
-                                        n = xr.ReadElementContentAsInt();
-                                        TW_VoltCW_CLE = n;
+                                        TW_VoltCW_CLE = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_EnCLE_Curr5:
-                                        n = xr.ReadElementContentAsInt();
-                                        EnCLE_Curr5 = n;
+                                        EnCLE_Curr5 = xr.ReadElementContentAsInt();
                                         break;
                                     case NodeName_EnCLE_Curr6:
-                                        n = xr.ReadElementContentAsInt();
-                                        EnCLE_Curr6 = n;
+                                        EnCLE_Curr6 = xr.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_TW_CCT_CLE:
