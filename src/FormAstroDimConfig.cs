@@ -252,6 +252,10 @@ namespace OTProgramTool
 			// Wheel turns over the form are sent as Up/Down keys to the focused control, so the
 			// wheel spins the active picker field.
 			this.MouseWheel += FormAstroDimConfig_MouseWheel;
+			// The buttons were added before the chart, which covers their corner. Under Mono the
+			// chart's window can be stacked above them, so once shown they are brought to the
+			// front again in the designer's order, which changes nothing on Windows.
+			this.Shown += FormAstroDimConfig_Shown;
 			// These handlers are attached only after the profile values are loaded, so loading
 			// bypasses the stepping and range checks. The previous values are captured next, so
 			// the first user change is compared against what was loaded.
@@ -558,6 +562,13 @@ namespace OTProgramTool
 			{
 				System.Windows.Forms.SendKeys.Send("{DOWN}");
 			}
+		}
+
+		private void FormAstroDimConfig_Shown(object sender, EventArgs e)
+		{
+			reset_default.BringToFront();
+			Cancel.BringToFront();
+			OK.BringToFront();
 		}
 
 		private void button1_Click(object sender, EventArgs e)

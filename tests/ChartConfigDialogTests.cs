@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
@@ -143,6 +144,48 @@ namespace OTProgramTool.Tests
                 Assert.Equal("16:22", start.Value.ToString("HH:mm"));
                 start.Value = DateTime.Today.AddHours(16.5);
                 Assert.Equal("16:30", start.Value.ToString("HH:mm"));
+            }
+        }
+
+        [DllImport("libX11")]
+        static extern IntPtr XOpenDisplay(IntPtr name);
+
+        [DllImport("libX11")]
+        static extern int XQueryTree(IntPtr display, IntPtr window, out IntPtr root, out IntPtr parent, out IntPtr children, out int count);
+
+        [DllImport("libX11")]
+        static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// Where the control's outer X window stands among its siblings, 0 at the bottom of the
+        /// stack. Under Mono, Handle is the inner (client) window.
+        /// </summary>
+        static int StackIndex(IntPtr display, Control control)
+        {
+            IntPtr root, outer, parent, children;
+            int count;
+            XQueryTree(display, control.Handle, out root, out outer, out children, out count);
+            XQueryTree(display, outer, out root, out parent, out children, out count);
+            XQueryTree(display, parent, out root, out parent, out children, out count);
+            IntPtr[] stack = new IntPtr[count];
+            Marshal.Copy(children, stack, 0, count);
+            return Array.IndexOf(stack, outer);
+        }
+
+        [Fact]
+        public void AstroDimConfig_OkCancelAndResetAreAboveTheChartOnceShown()
+        {
+            using (FormAstroDimConfig form = NewAstroDimConfig())
+            {
+                int[] order = null;
+                ShowModal(form, () =>
+                {
+                    IntPtr display = XOpenDisplay(IntPtr.Zero);
+                    order = new[] { "chart1", "reset_default", "Cancel", "OK" }.Select(n => StackIndex(display, Find<Control>(form, n))).ToArray();
+                    XCloseDisplay(display);
+                    form.Close();
+                });
+                Assert.Equal(order.OrderBy(i => i), order);
             }
         }
 
