@@ -212,10 +212,10 @@ namespace OTProgramTool
                 gboxLumi.Visible = OTSelected.HasLumiDIM;
                 // Lumi dimming starts unchecked on each model change, so the user has to turn it
                 // on again.
+                checkBoxLumi.Checked = false;
                 if (OTSelected.HasLumiDIM)
                 {
                     checkBoxLumi.Enabled = true;
-                    checkBoxLumi.Checked = false;
                 }
                     
                 //Derating

@@ -242,6 +242,12 @@ namespace OTProgramTool.Tests
         public void AutoProgramWritesTheProfileLogsPostsAndPrints()
         {
             PointAtStandIns();
+            // Luminaire Info ticked on a LumiDIM model is off again once the driver's model is selected.
+            ComboBox models = main.Get<ComboBox>("cbboxOTModels");
+            models.SelectedIndex = form.OTList.Items.FindIndex(m => m.HasLumiDIM && m.Visible);
+            main.Get<CheckBox>("checkBoxLumi").Checked = true;
+            form.Profile.Modified = false;
+            models.SelectedIndex = form.OTList.Items.FindIndex(m => m.IDValue == 4099 && m.Visible);
             Detect(StringRes.Status_ToolReady, StringRes.Status_DriverReady);
             SelectCurrent(1050);
 
