@@ -133,8 +133,8 @@ namespace OTProgramTool
         /// </summary>
         public void external_button_click_load_profile()
         {
-            formMain.formScanBarcode = new FormScanBarcode(formMain);
-            formMain.formScanBarcode.ShowDialog();
+            using (formMain.formScanBarcode = new FormScanBarcode(formMain))
+                formMain.formScanBarcode.ShowDialog();
         }
 
         private void FormAutoProgram_Shown(object sender, EventArgs e)

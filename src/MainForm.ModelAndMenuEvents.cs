@@ -574,8 +574,8 @@ namespace OTProgramTool
         #region Buttons Event Handlers
         private void btnBarcode_Click(object sender, EventArgs e)
         {
-            formScanBarcode = new FormScanBarcode(this);
-            formScanBarcode.ShowDialog();
+            using (formScanBarcode = new FormScanBarcode(this))
+                formScanBarcode.ShowDialog();
         }
         private void btnRead_Click(object sender, EventArgs e)
         {
@@ -658,8 +658,8 @@ namespace OTProgramTool
 
             if (Properties.Settings.Default.POInterruptionMode)
             {
-                Form_PO po_form = new Form_PO();
-                po_form.ShowDialog();
+                using (Form_PO po_form = new Form_PO())
+                    po_form.ShowDialog();
 
                 Console.WriteLine(Properties.Settings.Default.POInfo);
                 Console.WriteLine(Properties.Settings.Default.FixtureInfo);

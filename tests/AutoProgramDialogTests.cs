@@ -109,7 +109,7 @@ namespace OTProgramTool.Tests
                 closer.Dispose();
 
                 Assert.True(barcodeOpened);
-                Assert.NotNull(main.formScanBarcode);
+                Assert.True(main.formScanBarcode.IsDisposed);
                 Assert.False(Properties.Settings.Default.startBarcodeBoot);
             }
         }

@@ -273,7 +273,10 @@ namespace OTProgramTool.Tests
             string file = SaveCloudProfile();
             try
             {
-                form.LoadProfile(marker + ".otprofile");
+                // Load Profile with a pending name loads it at once, as the web API's profile call does.
+                form.pre_profile_name = marker;
+                main.Get<Button>("btnBarcode").PerformClick();
+                form.pre_profile_name = "";
             }
             finally
             {
@@ -282,6 +285,8 @@ namespace OTProgramTool.Tests
             Assert.Equal(1200, form.Profile.SetCurrent);
             Assert.StartsWith("1200", main.Get<ComboBox>("cbboxSetCurrent").Text);
             Assert.Equal(marker + ".otprofile", form.Profile.FileName);
+            // Left undisposed, the closed window is finalized later and Mono's finalizer ends the run.
+            Assert.True(form.formScanBarcode.IsDisposed);
         }
 
         [Fact]
